@@ -1,0 +1,80 @@
+using Microsoft.AspNetCore.Mvc;
+using Service.Core.Permission;
+using Service.Models;
+using Service.Models.AppDbContext;
+using Service.Core.Storage;
+using Service.Helpers;
+using System.Linq;
+using System.Collections.Generic;
+using System;
+using Service.Models.DTO;
+
+namespace Service.Controllers
+{
+    [Permission(Role.OwnerConfig, Role.UnitID)]
+    public class AdminConfigBookLanguages : ApiController
+    {
+        public AdminConfigBookLanguages(UserService s) : base(s)
+        { }
+
+        [HttpGet]
+        public PagePack<AdminConfigBookLanguagesRow> Codes_Get(int unitID, int skip, int take, string search = "")
+        {
+            var context = AppDbContext;
+            var found = HelperUtils.GetUnitWithParents(unitID, context);
+            var query = context.CatBookLanguages.OrderBy(x => x.Code).Skip(skip).Take(take);
+            var temp = query.Join(context.UnitConfigBookLanguages, x => x.Code, y => y.Code, (x, y) => new { x.Code, x.Name, y.IsDefault, y.UnitId }).AsEnumerable();
+            var items = temp.Select(x =>
+            {
+                var i = new AdminConfigBookLanguagesRow { Code = x.Code, Name = x.Name };
+                var added = x.UnitId == unitID;
+                i.IsChosen = true;
+                i.IsDefault = x.IsDefault;
+                i.IsInherit = !added;
+                return i;
+            }).ToList();
+            return new PagePack<AdminConfigBookLanguagesRow>
+            {
+                TotalRowCount = context.CatBookLanguages.Count(),
+                Items = items
+            };
+        }
+
+        [HttpPut]
+        public int Codes_Add(int unitID, string code)
+        {
+            var c = AppDbContext;
+            c.UnitConfigBookLanguages.Add(new UnitConfigBookLanguage() { UnitId = unitID, Code = code });
+            c.SaveChanges();
+            return 1;
+        }
+
+        [HttpDelete]
+        public int Codes_Remove(int unitID, string code)
+        {
+            var c = AppDbContext;
+            var lang = c.UnitConfigBookLanguages.FirstOrDefault(x => x.UnitId == unitID && x.Code == code);
+            c.UnitConfigBookLanguages.Remove(lang);
+            c.SaveChanges();
+            return -1;
+        }
+
+        [HttpPost]
+        [Route("Default")]
+        public int SetDefault(int unitID, string code)
+        {
+            var c = AppDbContext;
+            var codes = c.UnitConfigBookLanguages.Where(x => x.UnitId == unitID).ToList();
+            foreach (var i in codes)
+            {
+                i.IsDefault = false;
+                if (i.Code == code)
+                {
+                    i.IsDefault = true;
+                }
+            }
+            c.SaveChanges();
+            return 1;
+        }
+    }
+}

@@ -1,0 +1,81 @@
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc;
+using Service.Core.Storage;
+using Service.Helpers;
+using Service.Models;
+using Service.Models.AppDbContext;
+using System;
+using System.IO;
+
+namespace Service.Controllers
+{
+    [Route("[controller]")]
+    public class AttachFilesController : ApiController
+    {
+        private string AttachFilesPath;
+
+        public AttachFilesController(UserService userService) : base(userService)
+        {
+            var appSetting = userService.AppSettings;
+            var attachFilesPath = appSetting.AttachFilesPath;
+            if (!System.IO.Path.IsPathRooted(attachFilesPath))
+            {
+                attachFilesPath = System.IO.Path.Combine(Directory.GetCurrentDirectory(), attachFilesPath);
+            }
+            AttachFilesPath = attachFilesPath;
+        }
+
+        [HttpGet]
+        [Route("{content}")]
+        public Stream GetFile([FromRoute]string content)
+        {
+            string filePath = Path.Combine(AttachFilesPath, Path.GetFileName(content));
+            return System.IO.File.Open(filePath, FileMode.Open);
+        }
+
+        [HttpPut]
+        public Guid UploadFile([FromForm]IFormFile file)
+        {
+            var ext = Path.GetExtension(file.FileName);
+            var uid = Guid.NewGuid();
+            var folder = AttachFilesPath;
+            string relName = uid.ToString() + ext; // имя в БД и на диске
+            var relPath = Path.Combine("AttachFiles", relName).Replace("\\", "/");
+
+            Directory.CreateDirectory(folder);
+            string filePath = Path.Combine(folder, relName);
+            var fileStream=System.IO.File.Create(filePath);
+            file.CopyTo(fileStream);
+            if (AttachFileManager.IsImage(ext))
+            {
+                fileStream.Seek(0, SeekOrigin.Begin);
+                var img = System.DrawingCore.Image.FromStream(fileStream);
+                var iths = AttachFileManager.GetImageThumbnails(img);
+                foreach(var ith in iths)
+                {
+                    var fileNameThumbnail = Path.Combine(folder, relName + $"_{ith.Size}.jpg");
+                    using (var n = System.IO.File.Create(fileNameThumbnail))
+                    {
+                        ith.Image.Save(n, System.DrawingCore.Imaging.ImageFormat.Jpeg);
+                    }
+                }
+            }
+            fileStream.Close();
+
+            AppDbContext.AttachFiles.Add(new AttachFile
+            {
+                Uid = uid,
+                FileName = file.FileName,
+                FilePath = relPath,
+                FileSize = file.Length,
+                DateCreated = DateTime.Now,
+            });
+            AppDbContext.SaveChanges();
+
+            return uid;
+        }
+
+    }
+
+
+}

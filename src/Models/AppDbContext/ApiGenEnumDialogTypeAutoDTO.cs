@@ -1,0 +1,42 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+#pragma warning disable CS1591
+#nullable disable
+namespace Service.Models.AppDbContext {
+    /// <summary>
+    /// Transfer copy of ApiGenEnumDialogType, with the same three fields copied one to one.
+    /// </summary>
+    public class ApiGenEnumDialogTypeAutoDTO
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+
+        /// <summary>
+        /// A null entity gives a null DTO, so a missing lookup row passes through as null.
+        /// </summary>
+        public static implicit operator ApiGenEnumDialogTypeAutoDTO(ApiGenEnumDialogType entity)
+        {
+            if (entity == null) return null;
+            return new ApiGenEnumDialogTypeAutoDTO {
+                Id = entity.Id,
+                Name = entity.Name,
+                Description = entity.Description,
+            };
+        }
+
+        /// <summary>
+        /// Returns a new entity that Entity Framework does not track.
+        /// </summary>
+        public static implicit operator ApiGenEnumDialogType(ApiGenEnumDialogTypeAutoDTO entity)
+        {
+            if (entity == null) return null;
+            return new ApiGenEnumDialogType {
+                Id = entity.Id,
+                Name = entity.Name,
+                Description = entity.Description,
+            };
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+#pragma warning disable CS1591
+#nullable disable
+namespace Service.Models.AppDbContext {
+    /// <summary>
+    /// Transfer copy of ApiGenEnumHelpRequestStatusId, with the same three fields copied one to
+    /// one.
+    /// </summary>
+    public class ApiGenEnumHelpRequestStatusIdAutoDTO
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+
+        /// <summary>
+        /// A null entity gives a null DTO, so a missing lookup row passes through as null.
+        /// </summary>
+        public static implicit operator ApiGenEnumHelpRequestStatusIdAutoDTO(ApiGenEnumHelpRequestStatusId entity)
+        {
+            if (entity == null) return null;
+            return new ApiGenEnumHelpRequestStatusIdAutoDTO {
+                Id = entity.Id,
+                Name = entity.Name,
+                Description = entity.Description,
+            };
+        }
+
+        /// <summary>
+        /// Returns a new entity that Entity Framework does not track; attach it before saving.
+        /// </summary>
+        public static implicit operator ApiGenEnumHelpRequestStatusId(ApiGenEnumHelpRequestStatusIdAutoDTO entity)
+        {
+            if (entity == null) return null;
+            return new ApiGenEnumHelpRequestStatusId {
+                Id = entity.Id,
+                Name = entity.Name,
+                Description = entity.Description,
+            };
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Service.Models.AppDbContext
+{
+    public class MobInventoryBodyOtherPhotoGet_Result
+    {
+        public Byte[] Photo { get; set; }
+    }
+}

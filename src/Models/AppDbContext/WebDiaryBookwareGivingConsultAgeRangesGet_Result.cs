@@ -1,0 +1,11 @@
+namespace Service.Models.AppDbContext
+{
+    public class WebDiaryBookwareGivingConsultAgeRangesGet_Result
+    {
+        public String RangeName { get; set; }
+        public String RangeNameSummary { get; set; }
+        public Int32 AgeMin { get; set; }
+        public Int32 AgeMax { get; set; }
+        public Nullable<Int32> Count { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Service.Models.DTO
+{
+    /// <summary>
+    /// Id and text value pair.
+    /// </summary>
+    public class SimpleIDSrtingValueDTO
+    {
+        public int ID { get; set; }
+        public string Value { get; set; }
+    }
+}
