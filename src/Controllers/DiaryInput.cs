@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
-using static Service.Models.AppDbContext;
+using Service.Models.AppDbContext;
 
 namespace Service.Controllers
 {

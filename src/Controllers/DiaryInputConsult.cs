@@ -1,13 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
-using Service.Core.Constants;
 using Service.Core.Storage;
-using Service.Models.Api.RequestModel;
-using Service.Models.Api.ResponseModel;
 using Service.Models.AppDbContext;
-using Service.Models.AppDbContext.CommandResult;
-using DayDto;
-using static Service.Models.Api.ResponseModel.SumGridcomp075Response;
-using static Service.Models.AppDbContext.SpProductPrice;
 using Service.Core.Permission;
 
 namespace Service.Controllers

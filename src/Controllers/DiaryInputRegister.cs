@@ -1,4 +1,3 @@
-using Dict;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using Service.Core.Permission;
@@ -7,7 +6,6 @@ using Service.Models;
 using Service.Models.AppDbContext;
 using Service.Utils;
 using System.ComponentModel.DataAnnotations;
-using static Service.Models.RpiArmServerContext;
 
 namespace Service.Controllers
 {

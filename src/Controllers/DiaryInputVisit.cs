@@ -1,11 +1,9 @@
-using Dict;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using Service.Core.Permission;
 using Service.Core.Storage;
 using Service.Models;
 using Service.Models.AppDbContext;
-using static Service.Models.RpiArmServerContext;
 
 namespace Service.Controllers
 {

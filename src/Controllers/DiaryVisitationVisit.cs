@@ -5,7 +5,6 @@ using Service.Core.Storage;
 using Service.Models;
 using Service.Models.AppDbContext;
 using System;
-using static Service.Models.RpiArmServerContext;
 
 namespace Service.Controllers
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using Service.Core.Storage;
 using Service.Models.AppDbContext;
 using Service.Models.DTO;
-using static Service.Core.Permission;
+using Service.Core.Permission;
 
 namespace Service.Helpers
 {

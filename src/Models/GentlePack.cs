@@ -1,4 +1,3 @@
-using Service.Core.Environment;
 using Service.Core.Storage;
 using Service.Models.AppDbContext;
 

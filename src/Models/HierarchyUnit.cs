@@ -1,4 +1,3 @@
-using Service.Core.Environment;
 
 namespace Service.Models
 {

@@ -31,7 +31,7 @@ namespace Service.Core.Storage
             MiddleName = "";
             Phone = "";
             // A card without its own photo shows the shared default image.
-            PhotoUrl = Service.Core.Storage.StaticData.UserPhotoDefault;
+            PhotoUrl = Service.Core.StaticData.UserPhotoDefault;
             Position = "";
         }
     }

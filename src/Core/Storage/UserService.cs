@@ -10,10 +10,8 @@ using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
 using System.Security.Claims;
 using System.Security.Cryptography;
-using Service.Core.Common;
 using Service.Core.Models;
 using Service.Core.Permission;
-using Service.Models.AppDbContext.ModelConfiguration;
 
 namespace Service.Core.Storage
 {
@@ -298,7 +296,7 @@ namespace Service.Core.Storage
             };
         }
 
-        public static (string, string) GetPassAndSalt(string password)
+        public static (string md5, string salt) GetPassAndSalt(string password)
         {
             string salt = Guid.NewGuid().ToString("N");
             var pass = GetPwdSalted(password, salt);
@@ -414,7 +412,7 @@ namespace Service.Core.Storage
             {
                 Login = login,
                 DateCreated = DateTime.Now.ToUniversalTime(),
-                RoleTypeId = (int)Role.ManageOwnAccessRights,
+                RoleTypeId = (int)Role.IsAdmin,
                 RoleSubId = -1,
 
             };

@@ -1,8 +1,6 @@
 using System;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
-using Service.Modules;
-using Service.Models.Atom;
 
 namespace Service.Models.AppDbContext;
 
@@ -277,4 +275,64 @@ public partial class AppDbContext : DbContext
     /// non-virtual would stop that substitution.
     /// </summary>
     public virtual DbSet<UserFavoriteStaffUnit> UserFavoriteStaffUnits { get; set; }
+
+    /// <summary>
+    /// What conventions cannot infer: keys and relationships, the table and column names that
+    /// UserService's SQL reads, and the result types of the SQL functions.
+    /// </summary>
+    protected override void OnModelCreating(ModelBuilder modelBuilder)
+    {
+        modelBuilder.Entity<AttachFile>().HasKey(x => x.Uid);
+        modelBuilder.Entity<AllFile>().HasKey(x => x.Uid);
+        modelBuilder.Entity<Img>().HasKey(x => x.IdNum);
+        modelBuilder.Entity<CatBookLanguage>().HasKey(x => x.Code);
+        modelBuilder.Entity<L10nLanguage>().HasKey(x => x.Lang);
+        modelBuilder.Entity<L10nTextId>().HasKey(x => x.TextId);
+        modelBuilder.Entity<StaticImmutableRole>().HasKey(x => x.Value);
+        modelBuilder.Entity<AuthLoginExtend>().HasKey(x => x.LoginId);
+        modelBuilder.Entity<UnitEventReport>().HasKey(x => x.EventId);
+        modelBuilder.Entity<UnitConfigHdemailTemplate>().HasKey(x => x.UnitId);
+        modelBuilder.Entity<UnitConfigMeterRestriction>().HasKey(x => x.UnitId);
+
+        modelBuilder.Entity<UnitEvent>(e =>
+        {
+            e.HasOne(x => x.FileDkcu).WithMany(x => x.UnitEventFileDkcus).HasForeignKey(x => x.FileDkcuid);
+            e.HasOne(x => x.FilePortalU).WithMany(x => x.UnitEventFilePortalUs).HasForeignKey(x => x.FilePortalUid);
+            e.HasOne(x => x.FilePromoU).WithMany(x => x.UnitEventFilePromoUs).HasForeignKey(x => x.FilePromoUid);
+        });
+        modelBuilder.Entity<StaticImmutableRole>().HasOne(x => x.ValueNavigation).WithOne(x => x.StaticImmutableRole).HasForeignKey<StaticImmutableRole>(x => x.Value);
+        modelBuilder.Entity<AuthLoginExtend>().HasOne(x => x.Login).WithOne(x => x.AuthLoginExtend).HasForeignKey<AuthLoginExtend>(x => x.LoginId);
+        modelBuilder.Entity<UnitEventReport>().HasOne(x => x.Event).WithOne(x => x.UnitEventReport).HasForeignKey<UnitEventReport>(x => x.EventId);
+        modelBuilder.Entity<UnitConfigHdemailTemplate>().HasOne(x => x.Unit).WithOne(x => x.UnitConfigHdemailTemplate).HasForeignKey<UnitConfigHdemailTemplate>(x => x.UnitId);
+        modelBuilder.Entity<UnitConfigMeterRestriction>().HasOne(x => x.Unit).WithOne(x => x.UnitConfigMeterRestriction).HasForeignKey<UnitConfigMeterRestriction>(x => x.UnitId);
+        modelBuilder.Entity<UnitConfigBookLanguage>().HasOne(x => x.CodeNavigation).WithMany(x => x.UnitConfigBookLanguages).HasForeignKey(x => x.Code);
+        modelBuilder.Entity<L10nTranslate>(e =>
+        {
+            e.HasOne(x => x.LanguageNavigation).WithMany(x => x.L10nTranslates).HasForeignKey(x => x.Language);
+            e.HasOne(x => x.TextNavigation).WithMany(x => x.L10nTranslates).HasForeignKey(x => x.TextId);
+        });
+
+        modelBuilder.Entity<CatDataDayList>().ToTable("cat_DataDay_List");
+        modelBuilder.Entity<StatData1236>().ToTable("stat_Data_1236");
+        modelBuilder.Entity<StatData1236Age>().ToTable("stat_Data_1236_Ages");
+        modelBuilder.Entity<CatSummaryAgeColumn>().ToTable("cat_SummaryAgeColumns");
+        modelBuilder.Entity<CatBookLanguage>().ToTable("cat_BookLanguages");
+        modelBuilder.Entity<StatDataBookLanguage>().ToTable("stat_Data_BookLanguages");
+        modelBuilder.Entity<StatDataBookType>().ToTable("stat_Data_BookTypes");
+
+        modelBuilder.Entity<WebDiarySummaryPart1236Get_Result>().HasNoKey().ToView(null);
+        modelBuilder.Entity<WebDiarySummaryPart2LanuagesGet_Result>().HasNoKey().ToView(null);
+        modelBuilder.Entity<WebDiarySummaryPart2TypesGet_Result>().HasNoKey().ToView(null);
+        modelBuilder.Entity<WebDiarySummaryPart1236AgesGet_Result>().HasNoKey().ToView(null);
+
+        // The SQL names columns "UnitID" and "P1V6x1", and its functions return strings as
+        // character varying.
+        foreach (var property in modelBuilder.Model.GetEntityTypes().SelectMany(t => t.GetProperties()))
+        {
+            var column = System.Text.RegularExpressions.Regex.Replace(property.Name, @"^P(\d+)v(\d+)", "P$1V$2");
+            property.SetColumnName(column.EndsWith("Id") ? column[..^2] + "ID" : column);
+            if (property.ClrType == typeof(string))
+                property.SetColumnType("character varying");
+        }
+    }
 }

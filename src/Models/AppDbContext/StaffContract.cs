@@ -28,12 +28,8 @@ namespace Service.Models.AppDbContext
         public DateTime? DateExpired { get; set; }
         public bool IsExternal { get; set; }
 
-        /// <summary>
-        /// Paired with AuthLogin.StaffContract, whose name is singular, unlike the other staff
-        /// collections.
-        /// </summary>
         [ForeignKey(nameof(LoginId))]
-        [InverseProperty(nameof(AuthLogin.StaffContract))]
+        [InverseProperty(nameof(AuthLogin.StaffContracts))]
         public virtual AuthLogin Login { get; set; }
     }
 }

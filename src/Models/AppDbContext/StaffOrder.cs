@@ -31,10 +31,10 @@ namespace Service.Models.AppDbContext
         /// from confusing the relationships.
         /// </summary>
         [ForeignKey(nameof(CreatorLoginId))]
-        [InverseProperty(nameof(AuthLogin.StaffOrdersCreator))]
+        [InverseProperty(nameof(AuthLogin.StaffOrderCreatorLogins))]
         public virtual AuthLogin CreatorLogin { get; set; }
         [ForeignKey(nameof(LoginId))]
-        [InverseProperty(nameof(AuthLogin.StaffOrders))]
+        [InverseProperty(nameof(AuthLogin.StaffOrderLogins))]
         public virtual AuthLogin Login { get; set; }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using Service.AppDbContext.Repositories;
 
 namespace Service.Models.AppDbContext;
 

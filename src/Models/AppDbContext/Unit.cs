@@ -1,5 +1,4 @@
 using System.Collections;
-using Service.AppDbContext.Repositories;
 using System.Collections.Generic;
 
 namespace Service.Models.AppDbContext;

@@ -1,4 +1,3 @@
-using Service.AppDbContext.Repositories;
 using System.Collections.Generic;
 using Service.Models.DTO;
 

@@ -1,4 +1,3 @@
-using Service.AppDbContext.Repositories;
 
 namespace Service.Models.AppDbContext;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Service.AppDbContext.Repositories;
 using System.Collections.Generic;
 
 namespace Service.Models.AppDbContext;
