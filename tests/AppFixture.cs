@@ -1,0 +1,87 @@
+using System.Net;
+using System.Net.Http.Headers;
+using System.Net.Http.Json;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Npgsql;
+using Service.Models.AppDbContext;
+using Xunit;
+
+namespace Service.Tests;
+
+/// <summary>
+/// The real program (Program.Main -> Startup) on a PostgreSQL database of its own, dropped
+/// before the run so the first request creates and seeds it.
+/// </summary>
+public class AppFixture : WebApplicationFactory<Program>
+{
+    public const string ConnectionString = "Host=localhost;Port=5432;Database=service_test;Username=service;Password=service";
+
+    public AppFixture()
+    {
+        // As AppDbContext does before its first use of Npgsql, which reads the switch only once.
+        AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
+        using var connection = new NpgsqlConnection("Host=localhost;Port=5432;Database=postgres;Username=service;Password=service");
+        connection.Open();
+        new NpgsqlCommand("DROP DATABASE IF EXISTS service_test WITH (FORCE)", connection).ExecuteNonQuery();
+    }
+
+    protected override void ConfigureWebHost(IWebHostBuilder builder)
+    {
+        builder.ConfigureAppConfiguration((_, config) => config.AddInMemoryCollection(
+            new Dictionary<string, string> { ["ConnectionStrings:AppDbContext"] = ConnectionString }));
+        // The test server has no network connection; Kestrel always gives the client's address.
+        builder.ConfigureServices(services => services.AddSingleton<IStartupFilter, ClientAddressFilter>());
+    }
+
+    private class ClientAddressFilter : IStartupFilter
+    {
+        public Action<IApplicationBuilder> Configure(Action<IApplicationBuilder> next) => app =>
+        {
+            app.Use((context, nextMiddleware) =>
+            {
+                context.Connection.RemoteIpAddress = IPAddress.Loopback;
+                return nextMiddleware(context);
+            });
+            next(app);
+        };
+    }
+
+    public AppDbContext Db() => new AppDbContext(ConnectionString);
+
+    public async Task<JsonNode> LoginAsync(string login, string pass)
+    {
+        var response = await CreateClient().PostAsJsonAsync("api/Login", new { Login = login, Pass = pass });
+        var body = await response.Content.ReadAsStringAsync();
+        return body.Length == 0 ? null : JsonNode.Parse(body);
+    }
+
+    /// <summary>
+    /// A client that sends the access token of the login.
+    /// </summary>
+    public async Task<HttpClient> ClientAsync(string login = "admin", string pass = "admin")
+    {
+        var pack = await LoginAsync(login, pass);
+        var client = CreateClient();
+        client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", (string)pack["AccessToken"]);
+        return client;
+    }
+}
+
+[CollectionDefinition("app")]
+public class AppCollection : ICollectionFixture<AppFixture> { }
+
+public static class HttpExtensions
+{
+    public static async Task<JsonNode> JsonAsync(this Task<HttpResponseMessage> request, HttpStatusCode status = HttpStatusCode.OK)
+    {
+        var response = await request;
+        var body = await response.Content.ReadAsStringAsync();
+        Assert.True(response.StatusCode == status, $"{response.StatusCode}: {body}");
+        return body.Length == 0 ? null : JsonNode.Parse(body);
+    }
+}

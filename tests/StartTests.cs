@@ -1,0 +1,34 @@
+using System.Net;
+using Xunit;
+
+namespace Service.Tests;
+
+[Collection("app")]
+public class StartTests(AppFixture app)
+{
+    [Fact]
+    public async Task SeededAdminLogsInAndGetsTheStartPack()
+    {
+        var pack = await app.LoginAsync("admin", "admin");
+        Assert.False(string.IsNullOrEmpty((string)pack["AccessToken"]));
+
+        var client = await app.ClientAsync();
+        var start = await client.GetAsync("api/Common/StartPack").JsonAsync();
+        var roles = start["Roles"].AsArray().Select(x => (int)x).ToHashSet();
+        // IsAdmin brings every role: the 26 plain ones, and -1 (every id) for the five with sub-ids.
+        Assert.Equal(26, roles.Count);
+        Assert.Contains(1, roles);
+        Assert.Equal([-1], start["SubRoles"]["14"].AsArray().Select(x => (int)x));
+        Assert.Equal(["Библиотека 1", "Библиотека 2"], start["EnvironmentTree"].AsArray().Select(x => (string)x["Name"]));
+        Assert.Equal("Admin", (string)start["UserInfo"]["Name"]);
+    }
+
+    [Fact]
+    public async Task WrongPasswordGetsNoTokenAndNoTokenGets401()
+    {
+        Assert.Null(await app.LoginAsync("admin", "wrong"));
+        Assert.Null(await app.LoginAsync("nobody", "admin"));
+
+        await app.CreateClient().GetAsync("api/Common/StartPack").JsonAsync(HttpStatusCode.Unauthorized);
+    }
+}
