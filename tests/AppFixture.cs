@@ -70,6 +70,16 @@ public class AppFixture : WebApplicationFactory<Program>
         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", (string)pack["AccessToken"]);
         return client;
     }
+
+    /// <summary>
+    /// Adds a user under the unit through the admin API (password "pass") and returns its id.
+    /// </summary>
+    public async Task<int> AddUserAsync(string login, int unitID, params int[] roles)
+    {
+        var admin = await ClientAsync();
+        var user = new { Login = login, Pass = "pass", Name = login, LastName = "Last", Roles = roles };
+        return (int)await admin.PutAsJsonAsync($"api/AdminUser?unitID={unitID}", user).JsonAsync();
+    }
 }
 
 [CollectionDefinition("app")]

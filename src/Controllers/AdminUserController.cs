@@ -202,7 +202,7 @@ namespace Service.Controllers
             user.Roles.Add((int)Role.UnitID);
 
             var authLogin = new AuthLogin();
-            authLogin.Login = user.Login;
+            authLogin.Login = user.Login.ToLower();
             authLogin.PassSalt = Guid.NewGuid().ToString("N");
             authLogin.PassMd5 = UserService.GetMD5(authLogin.PassSalt + user.Pass);
             authLogin.DateCreated = DateTime.Now;
@@ -557,14 +557,12 @@ namespace Service.Controllers
         [NonAction]
         bool IsUserEditingForbidden(UserContext ctx, Models.AppDbContext.AppDbContext entity, int userID)
         {
-            var ctxRoles = ctx.GetRoles();
-
             return entity.AuthLoginRoles
                 .Where(x => x.LoginId == userID)
-                .Select(x => x.RoleTypeId)
+                .Select(x => new { x.RoleTypeId, x.RoleSubId })
                 .Distinct()
                 .AsEnumerable()
-                .Any(r => !ctxRoles.Contains(r));
+                .Any(r => !ctx.HasRole(r.RoleTypeId, r.RoleSubId));
         }
 
     }

@@ -142,6 +142,7 @@ namespace Service.Controllers
             var usersByRole = entity.AuthLoginRoles
                 .Where(x => userIDs.Contains(x.LoginId) && roles.Contains(x.RoleTypeId))
                 .Select(x => x.LoginId)
+                .Distinct()
                 .ToList();
 
             var res = usersByRole

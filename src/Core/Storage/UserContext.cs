@@ -130,8 +130,8 @@ namespace Service.Core.Storage
 
         private void InitializeJwtTokenUser()
         {
-            // Roles and SubRoles are shared by reference, not copied, so later reloads that
-            // replace these collections are not seen here.
+            // Roles and SubRoles are shared by reference, not copied; a reload that replaces these
+            // collections builds the token user again (ReloadRoles(int)).
             UserJwt = new JwtTokenUser()
             {
                 Id = LoginId,
@@ -265,6 +265,7 @@ namespace Service.Core.Storage
             if (loginId == LoginId)
             {
                 ReloadRoles();
+                InitializeJwtTokenUser();
             }
             else
             {
@@ -273,6 +274,7 @@ namespace Service.Core.Storage
                 lock (userContext)
                 {
                     userContext.ReloadRoles();
+                    userContext.InitializeJwtTokenUser();
                 }
             }
         }
