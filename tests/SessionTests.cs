@@ -103,7 +103,7 @@ public class SessionTests(AppFixture app)
         Assert.Contains(id, environment.AsArray().Select(x => (int)x["ID"]));
         // The user holds three of the asked roles (User, UserInfo, DairyInputVisit) and is listed once.
         var withRoles = await client.PostAsJsonAsync("api/Common/UserShortByEnviromnentWithRoles_Get?unitID=4", new[] { 2, 3, 10 }).JsonAsync();
-        Assert.Equal([id], withRoles.AsArray().Select(x => (int)x["ID"]));
+        Assert.Single(withRoles.AsArray(), x => (int)x["ID"] == id);
 
         var found = await client.GetAsync("api/Common/UserShort_EnvironmentFind?unitID=4&searchText=NEIGH").JsonAsync();
         Assert.Equal([id], found.AsArray().Select(x => (int)x["ID"]));

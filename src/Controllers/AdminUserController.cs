@@ -139,7 +139,7 @@ namespace Service.Controllers
 
             r.Roles = entity.AuthLoginRoles.Where(x => x.LoginId == userID)
                 .GroupBy(x => x.RoleTypeId)
-                .AsEnumerable()
+                .ToList()
                 .Select(g =>
                 {
                     var role = new AdminRoleFullDTO();
