@@ -23,7 +23,7 @@ namespace Service.Controllers
             var context = AppDbContext;
             var found = HelperUtils.GetUnitWithParents(unitID, context);
             var query = context.CatBookLanguages.OrderBy(x => x.Code).Skip(skip).Take(take);
-            var temp = query.Join(context.UnitConfigBookLanguages, x => x.Code, y => y.Code, (x, y) => new { x.Code, x.Name, y.IsDefault, y.UnitId }).AsEnumerable();
+            var temp = query.Join(context.UnitConfigBookLanguages.Where(y => found.Contains(y.UnitId)), x => x.Code, y => y.Code, (x, y) => new { x.Code, x.Name, y.IsDefault, y.UnitId }).AsEnumerable();
             var items = temp.Select(x =>
             {
                 var i = new AdminConfigBookLanguagesRow { Code = x.Code, Name = x.Name };
