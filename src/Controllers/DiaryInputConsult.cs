@@ -74,14 +74,14 @@ namespace Service.Controllers
            //حذف جدول آماری مشاوره ای که آمده و بسته است به تفکیک گروه سنی
            AppDbContext.StatData1236Ages.RemoveRange(AppDbContext.StatData1236Ages.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ColumnName == "P2V38_Age_BookConsult"));
 
-           var res = AppDbContext.StatPersonRegisteredLogs
+           var res = AppDbContext.StatGivingConsultLogs
                    .Where(x => (((x.UnitId == unitID) 
                            && (x.DateValue == sysDate))))
-                   .GroupBy(x => new {  x.UnitId,x.DateValue, x.PersonAge })
+                   .GroupBy(x => new {  x.UnitId,x.DateValue, x.Age })
                    .Select(x => new 
                    {
                       UnitId= x.Key.UnitId,
-                      PersonAge = x.Key.PersonAge,
+                      PersonAge = x.Key.Age,
                       DateValue = x.Key.DateValue,
                       Count=x.Count(),
                    }).ToList();
