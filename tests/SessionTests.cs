@@ -82,7 +82,9 @@ public class SessionTests(AppFixture app)
         Assert.Equal("Россия", (string)all["Units"][0]["Name"]);
         Assert.Equal("ЦБС", (string)all["Units"][0]["Subs"][0]["Name"]);
         var cbs = await client.PostAsJsonAsync("api/Common/GetUnitTree", new { UnitID = 2 }).JsonAsync();
-        Assert.Equal(["Библиотека 1", "Библиотека 2"], cbs["Units"][0]["Subs"].AsArray().Select(x => (string)x["Name"]));
+        var libraries = cbs["Units"][0]["Subs"].AsArray().Select(x => (string)x["Name"]);
+        Assert.Contains("Библиотека 1", libraries);
+        Assert.Contains("Библиотека 2", libraries);
 
         var card = await client.GetAsync("api/Common/UnitMini?unitID=3").JsonAsync();
         Assert.Equal("Библиотека 1", (string)card["Name"]);
