@@ -28,6 +28,9 @@ public class AppFixture : WebApplicationFactory<Program>
         using var connection = new NpgsqlConnection("Host=localhost;Port=5432;Database=postgres;Username=service;Password=service");
         connection.Open();
         new NpgsqlCommand("DROP DATABASE IF EXISTS service_test WITH (FORCE)", connection).ExecuteNonQuery();
+        // The static web root (AppSettings:StaticPath) must exist when the program starts.
+        Directory.CreateDirectory("wwwroot");
+        File.WriteAllText(Path.Combine("wwwroot", "index.html"), IndexHtml);
     }
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)
@@ -50,6 +53,8 @@ public class AppFixture : WebApplicationFactory<Program>
             next(app);
         };
     }
+
+    public const string IndexHtml = "<html>diary</html>";
 
     public AppDbContext Db() => new AppDbContext(ConnectionString);
 

@@ -24,6 +24,20 @@ public class StartTests(AppFixture app)
     }
 
     [Fact]
+    public async Task RolesAreSyncedAndTheWebRootIsServed()
+    {
+        await app.LoginAsync("admin", "admin");
+        using (var db = app.Db())
+        {
+            var roles = db.AuthRoleTypes.OrderBy(x => x.Id).ToList();
+            Assert.Equal(Enum.GetNames<Service.Core.Permission.Role>(), roles.Select(x => x.Name));
+            Assert.Equal([14, 15, 16, 17, 18], roles.Where(x => x.HasSubRole).Select(x => x.Id));
+        }
+
+        Assert.Equal(AppFixture.IndexHtml, await app.CreateClient().GetStringAsync("/"));
+    }
+
+    [Fact]
     public async Task WrongPasswordGetsNoTokenAndNoTokenGets401()
     {
         Assert.Null(await app.LoginAsync("admin", "wrong"));
