@@ -57,5 +57,9 @@ public class AttachFileTests(AppFixture app)
         }
         Assert.Equal([(100, 50), (300, 150), (600, 300)], new[] { 50, 150, 300 }.Select(size => Size($"{wide}_{size}.jpg")));
         Assert.Equal((40, 30), Size($"{small}_50.jpg"));
+        // The picture itself is drawn: its colour, give or take the JPEG loss.
+        using var thumbnail = SKBitmap.Decode(Stored($"{wide}_150.jpg"));
+        var pixel = thumbnail.GetPixel(150, 75);
+        Assert.All(new[] { pixel.Red - 100, pixel.Green - 149, pixel.Blue - 237 }, d => Assert.InRange(d, -8, 8));
     }
 }
