@@ -69,16 +69,10 @@ namespace System.DrawingCore
         }
 
         /// <summary>
-        /// Resolution is metadata only; the encoders used here do not write it.
+        /// Resolution is metadata only, and SkiaSharp's encoders write none: nothing to keep.
         /// </summary>
         public void SetResolution(float xDpi, float yDpi)
         {
-            HorizontalResolution = xDpi;
-            VerticalResolution = yDpi;
         }
-
-        public float HorizontalResolution { get; private set; } = 96;
-
-        public float VerticalResolution { get; private set; } = 96;
     }
 }
