@@ -85,6 +85,19 @@ public class AppFixture : WebApplicationFactory<Program>
         var user = new { Login = login, Pass = "pass", Name = login, LastName = "Last", Roles = roles };
         return (int)await admin.PutAsJsonAsync($"api/AdminUser?unitID={unitID}", user).JsonAsync();
     }
+
+    public static async Task<int> NewUnitAsync(HttpClient admin, int parent)
+        => (int)(await admin.PutAsync($"api/AdminUnit?unitID={parent}&isDeleted=false", null).JsonAsync())["ID"];
+
+    /// <summary>
+    /// The admin, on the server's day (time-zone handshake), and a new library under the library system.
+    /// </summary>
+    public async Task<(HttpClient, int)> DiaryAsync()
+    {
+        var admin = await ClientAsync();
+        await admin.PostAsJsonAsync("api/ServiceTimeZone", (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).TotalMinutes).JsonAsync();
+        return (admin, await NewUnitAsync(admin, 2));
+    }
 }
 
 [CollectionDefinition("app")]

@@ -7,17 +7,14 @@ namespace Service.Tests;
 [Collection("app")]
 public class ConfigTests(AppFixture app)
 {
-    private static async Task<int> NewUnit(HttpClient admin, int parent)
-        => (int)(await admin.PutAsync($"api/AdminUnit?unitID={parent}&isDeleted=false", null).JsonAsync())["ID"];
-
     private static IEnumerable<string> Codes(JsonNode page) => page["Items"].AsArray().Select(x => (string)x["Code"]);
 
     [Fact]
     public async Task UnitIsCreatedChangedMovedAndRemoved()
     {
         var admin = await app.ClientAsync();
-        var unit = await NewUnit(admin, 2);
-        var child = await NewUnit(admin, unit);
+        var unit = await AppFixture.NewUnitAsync(admin, 2);
+        var child = await AppFixture.NewUnitAsync(admin, unit);
 
         var info = await admin.GetAsync($"api/AdminUnit/InfoGet?unitID={unit}").JsonAsync();
         Assert.Equal(2, (int)info["ParentId"]);
@@ -45,8 +42,8 @@ public class ConfigTests(AppFixture app)
     public async Task BookLanguagesOfAUnitAndItsParentsOnly()
     {
         var admin = await app.ClientAsync();
-        var unit = await NewUnit(admin, 2);
-        var sibling = await NewUnit(admin, 2);
+        var unit = await AppFixture.NewUnitAsync(admin, 2);
+        var sibling = await AppFixture.NewUnitAsync(admin, 2);
         Assert.Equal(1, (int)await admin.PutAsync("api/AdminSuperBookLang?code=de&name=Deutsch", null).JsonAsync());
         await admin.PutAsync($"api/AdminConfigBookLanguages?unitID={sibling}&code=de", null).JsonAsync();
 
@@ -70,7 +67,7 @@ public class ConfigTests(AppFixture app)
     public async Task BookTypesAddRenameActiveFavoriteAndSearch()
     {
         var admin = await app.ClientAsync();
-        var unit = await NewUnit(admin, 2);
+        var unit = await AppFixture.NewUnitAsync(admin, 2);
         var url = $"api/AdminConfigBookTypes?unitID={unit}";
 
         Assert.Equal(1, (int)await admin.PutAsync($"{url}&code=X1&name=Poetry", null).JsonAsync());
@@ -100,7 +97,7 @@ public class ConfigTests(AppFixture app)
     public async Task AgeRangesInheritedSetAndRemoved()
     {
         var admin = await app.ClientAsync();
-        var unit = await NewUnit(admin, 2);
+        var unit = await AppFixture.NewUnitAsync(admin, 2);
         var url = $"api/AdminConfigCommon/AgeRanges?unitID={unit}";
 
         var ranges = (await admin.GetAsync(url).JsonAsync()).AsArray();

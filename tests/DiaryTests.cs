@@ -10,17 +10,6 @@ public class DiaryTests(AppFixture app)
     private static readonly string Today = DateTime.Now.ToString("yyyy-MM-dd");
     private static readonly string Tomorrow = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd");
 
-    /// <summary>
-    /// The admin, on the server's day, and a new library under the library system.
-    /// </summary>
-    private async Task<(HttpClient, int)> Diary()
-    {
-        var admin = await app.ClientAsync();
-        await admin.PostAsJsonAsync("api/ServiceTimeZone", (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).TotalMinutes).JsonAsync();
-        var unit = (int)(await admin.PutAsync("api/AdminUnit?unitID=2&isDeleted=false", null).JsonAsync())["ID"];
-        return (admin, unit);
-    }
-
     private static Task<HttpResponseMessage> Register(HttpClient client, int unit, int age, int type, bool isNew = true, int remote = 0)
         => client.PostAsync($"api/DiaryInputRegister?unitID={unit}&personAge={age}&personTypeID={type}&isMale=true&isActualNew={isNew}&remoteType={remote}&isDisabledPerson=false&isFamily=false", null);
 
@@ -39,7 +28,7 @@ public class DiaryTests(AppFixture app)
     [Fact]
     public async Task InputInfoHoldsTheParentsSettings()
     {
-        var (admin, unit) = await Diary();
+        var (admin, unit) = await app.DiaryAsync();
 
         var info = await admin.GetAsync($"api/DiaryInput?unitID={unit}").JsonAsync();
         Assert.Equal(["en", "ru"], info["Langs"].AsArray().Select(x => (string)x["Code"]).Order());
@@ -50,7 +39,7 @@ public class DiaryTests(AppFixture app)
     [Fact]
     public async Task RegistrationsRecountTheDay()
     {
-        var (admin, unit) = await Diary();
+        var (admin, unit) = await app.DiaryAsync();
 
         await Register(admin, unit, 5, 7).JsonAsync();              // pre-school
         await Register(admin, unit, 5, 2).JsonAsync();              // pupil
@@ -71,7 +60,7 @@ public class DiaryTests(AppFixture app)
     [Fact]
     public async Task VisitsKeepOneRunningRowPerPlace()
     {
-        var (admin, unit) = await Diary();
+        var (admin, unit) = await app.DiaryAsync();
         var add = (int count, int place) => admin.PostAsync($"api/DiaryInputVisit?unitID={unit}&count={count}&placeID={place}", null).JsonAsync();
 
         await add(2, 1);
@@ -94,7 +83,7 @@ public class DiaryTests(AppFixture app)
     [Fact]
     public async Task ConsultationsRecountTheDayAndTheirOwnAges()
     {
-        var (admin, unit) = await Diary();
+        var (admin, unit) = await app.DiaryAsync();
         var add = (int age, int type) => admin.PostAsync($"api/DiaryInputConsult?unitID={unit}&age={age}&consultTypeId={type}", null).JsonAsync();
 
         await Register(admin, unit, 77, 1).JsonAsync();
@@ -116,7 +105,7 @@ public class DiaryTests(AppFixture app)
     [Fact]
     public async Task DiaryNeedsTheInputRolesAndTheUnit()
     {
-        var (_, unit) = await Diary();
+        var (_, unit) = await app.DiaryAsync();
         await app.AddUserAsync("visitor", unit, 2, 10);
         var user = await app.ClientAsync("visitor", "pass");
 

@@ -8,13 +8,6 @@ namespace Service.Tests;
 [Collection("app")]
 public class SummaryTests(AppFixture app)
 {
-    private async Task<(HttpClient, int)> NewLibrary()
-    {
-        var admin = await app.ClientAsync();
-        await admin.PostAsJsonAsync("api/ServiceTimeZone", (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).TotalMinutes).JsonAsync();
-        return (admin, (int)(await admin.PutAsync("api/AdminUnit?unitID=2&isDeleted=false", null).JsonAsync())["ID"]);
-    }
-
     /// <summary>
     /// The row of the day in its month's summary; day 0 is the year's total before the month.
     /// </summary>
@@ -40,7 +33,7 @@ public class SummaryTests(AppFixture app)
     [Fact]
     public async Task MonthShowsTheDiaryInputOnItsDay()
     {
-        var (admin, unit) = await NewLibrary();
+        var (admin, unit) = await app.DiaryAsync();
         await admin.PostAsync($"api/DiaryInputRegister?unitID={unit}&personAge=30&personTypeID=1&isMale=true&isActualNew=true&remoteType=0", null).JsonAsync();
         await admin.PostAsync($"api/DiaryInputRegister?unitID={unit}&personAge=31&personTypeID=1&isMale=true&isActualNew=true&remoteType=0", null).JsonAsync();
         await admin.PostAsync($"api/DiaryInputVisit?unitID={unit}&count=5&placeID=1", null).JsonAsync();
@@ -54,7 +47,7 @@ public class SummaryTests(AppFixture app)
     [Fact]
     public async Task SetCellsLanguagesTypesAndAgesShowInTheMonthAndTheYearTotal()
     {
-        var (admin, unit) = await NewLibrary();
+        var (admin, unit) = await app.DiaryAsync();
         var march = new DateTime(2025, 3, 10);
         var april = new DateTime(2025, 4, 2);
 
@@ -74,7 +67,7 @@ public class SummaryTests(AppFixture app)
     [Fact]
     public async Task FailedSetWritesNothing()
     {
-        var (admin, unit) = await NewLibrary();
+        var (admin, unit) = await app.DiaryAsync();
 
         Assert.False((bool)await Set(admin, unit, new DateTime(2025, 5, 5), Change("P1V2", 1), Change("P99V99", 1)));
         using var db = app.Db();
@@ -85,7 +78,7 @@ public class SummaryTests(AppFixture app)
     [Fact]
     public async Task SetEventsAndExhibitions()
     {
-        var (admin, unit) = await NewLibrary();
+        var (admin, unit) = await app.DiaryAsync();
         var day = new DateTime(2025, 6, 3);
         using var db = app.Db();
         var unitEvent = new Service.Models.AppDbContext.UnitEvent { UnitId = unit };
