@@ -90,6 +90,16 @@ public class AppFixture : WebApplicationFactory<Program>
         => (int)(await admin.PutAsync($"api/AdminUnit?unitID={parent}&isDeleted=false", null).JsonAsync())["ID"];
 
     /// <summary>
+    /// Makes the user the unit's head through the unit editor.
+    /// </summary>
+    public static async Task SetHeadAsync(HttpClient admin, int unitID, int headID)
+    {
+        var info = await admin.GetAsync($"api/AdminUnit/InfoGet?unitID={unitID}").JsonAsync();
+        info["HeadLoginId"] = headID;
+        await admin.PostAsJsonAsync($"api/AdminUnit?unitID={unitID}", info).JsonAsync();
+    }
+
+    /// <summary>
     /// The admin, on the server's day (time-zone handshake), and a new library under the library system.
     /// </summary>
     public async Task<(HttpClient, int)> DiaryAsync()

@@ -63,6 +63,7 @@ public class DiaryTests(AppFixture app)
         var (admin, unit) = await app.DiaryAsync();
         var add = (int count, int place) => admin.PostAsync($"api/DiaryInputVisit?unitID={unit}&count={count}&placeID={place}", null).JsonAsync();
 
+        await Register(admin, unit, 40, 1, remote: 2).JsonAsync();
         await add(2, 1);
         await add(-5, 1); // a positive value takes any decrement: -3
         await add(-1, 1); // a value not above zero takes none
@@ -70,7 +71,8 @@ public class DiaryTests(AppFixture app)
         await add(3, 2);
 
         var day = Day(unit);
-        Assert.Equal([-3, 7, 0], new[] { day.P1v18x1, day.P61v5, day.P61v8 });
+        // A visit keeps the day's remote registration.
+        Assert.Equal([-3, 7, 0, 1], new[] { day.P1v18x1, day.P61v5, day.P61v8, day.P1v7x1 });
         var counts = await admin.GetAsync($"api/DiaryInputVisit?unitID={unit}&dateStart={Today}&dateFinish={Tomorrow}").JsonAsync();
         Assert.Equal(["1:-3", "2:7", "3:0"], counts.AsArray().Select(x => $"{x["PlaceID"]}:{x["Count"]}"));
         var auto = await admin.GetAsync($"api/DiaryInputVisit/Auto?unitID={unit}&dateStart={Today}&dateFinish={Tomorrow}").JsonAsync();

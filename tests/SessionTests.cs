@@ -81,14 +81,22 @@ public class SessionTests(AppFixture app)
         var all = await client.PostAsJsonAsync("api/Common/GetUnitTree", new { UnitID = -1 }).JsonAsync();
         Assert.Equal("Россия", (string)all["Units"][0]["Name"]);
         Assert.Equal("ЦБС", (string)all["Units"][0]["Subs"][0]["Name"]);
-        var cbs = await client.PostAsJsonAsync("api/Common/GetUnitTree", new { UnitID = 2 }).JsonAsync();
+        var cbs = await client.PostAsJsonAsync("api/Common/GetUnitTree", new { UnitID = 2, IsIncludeRoot = true }).JsonAsync();
         var libraries = cbs["Units"][0]["Subs"].AsArray().Select(x => (string)x["Name"]);
         Assert.Contains("Библиотека 1", libraries);
         Assert.Contains("Библиотека 2", libraries);
+        var unit = await AppFixture.NewUnitAsync(client, 2);
+        var child = await AppFixture.NewUnitAsync(client, unit);
+        var subs = await client.PostAsJsonAsync("api/Common/GetUnitTree", new { UnitID = unit, IsIncludeRoot = false }).JsonAsync();
+        Assert.Equal([child], subs["Units"].AsArray().Select(x => (int)x["ID"]));
 
         var card = await client.GetAsync("api/Common/UnitMini?unitID=3").JsonAsync();
         Assert.Equal("Библиотека 1", (string)card["Name"]);
         Assert.Equal(-1, (int)card["UserHead"]["ID"]);
+        var head = await app.AddUserAsync("head", unit, 2);
+        await AppFixture.SetHeadAsync(client, unit, head);
+        card = await client.GetAsync($"api/Common/UnitMini?unitID={unit}").JsonAsync();
+        Assert.Equal(["head", unit.ToString()], new[] { "Name", "UnitRootID" }.Select(x => card["UserHead"][x].ToString()));
     }
 
     [Fact]
@@ -101,8 +109,10 @@ public class SessionTests(AppFixture app)
         Assert.Equal("neighbour", (string)(await client.GetAsync($"api/Common/UserMini_Get?userID={id}").JsonAsync())["Name"]);
         Assert.Equal(-1, (int)(await client.GetAsync("api/Common/UserMini_Get?userID=9999").JsonAsync())["ID"]);
 
+        // The head of its own unit is listed once.
+        await AppFixture.SetHeadAsync(client, 4, id);
         var environment = await client.GetAsync("api/Common/UserShortByEnviromnent_Get?unitID=2").JsonAsync();
-        Assert.Contains(id, environment.AsArray().Select(x => (int)x["ID"]));
+        Assert.Single(environment.AsArray(), x => (int)x["ID"] == id);
         // The user holds three of the asked roles (User, UserInfo, DairyInputVisit) and is listed once.
         var withRoles = await client.PostAsJsonAsync("api/Common/UserShortByEnviromnentWithRoles_Get?unitID=4", new[] { 2, 3, 10 }).JsonAsync();
         Assert.Single(withRoles.AsArray(), x => (int)x["ID"] == id);

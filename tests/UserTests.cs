@@ -31,6 +31,8 @@ public class UserTests(AppFixture app)
 
         var list = await admin.GetAsync("api/AdminUser?unitID=3&isIncludeSubUnits=false").JsonAsync();
         Assert.Contains(id, list.AsArray().Select(x => (int)x["ID"]));
+        list = await admin.GetAsync("api/AdminUser?unitID=2&isIncludeSubUnits=true").JsonAsync();
+        Assert.Contains(id, list.AsArray().Select(x => (int)x["ID"]));
         var details = await admin.GetAsync($"api/AdminUser/Details?unitID=3&userID={id}").JsonAsync();
         Assert.Equal("reader", (string)details["Login"]);
         Assert.Equal([2, 3, 10, 11, 14], details["Roles"].AsArray().Select(x => (int)x["RoleTypeId"]).Order());

@@ -27,7 +27,7 @@ namespace Service.Controllers
 
             if (isIncludeSubUnits)
             {
-                var allUnits = new List<int> { unitID };
+                var allUnits = HelperUtils.GetUnitWithChildrens(unitID, AppDbContext);
                 q = AppDbContext.AuthLoginExtends.Where(x => allUnits.Contains(x.UnitRootId));
             }
             else

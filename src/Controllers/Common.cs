@@ -34,9 +34,10 @@ namespace Service.Controllers
         public UnitTreePack GetUnitTree([FromBody]GetUnitTreeParams p)
         {
             var cm = UserContext.CacheMan;
+            var units = cm.GetHierarchyUnits(p.UnitID);
             return new UnitTreePack()
             {
-                Units = cm.GetHierarchyUnits(p.UnitID),
+                Units = p.IsIncludeRoot || p.UnitID < 0 ? units : units.SelectMany(x => x.Subs).ToList(),
             };
         }
 
@@ -49,6 +50,7 @@ namespace Service.Controllers
             var res = entity.Units
                 .Where(x => x.Id == unitID)
                 .Include(x => x.AuthLoginExtends)
+                .Include(x => x.HeadLogin).ThenInclude(x => x.AuthLoginExtend)
                 .AsEnumerable()
                 .Select(x =>
                 {
@@ -114,6 +116,7 @@ namespace Service.Controllers
                 .ToList();
             headUserIDs.AddRange(loginUserIDs);
             var res = headUserIDs
+                .Distinct()
                 .Select(x => UserContext.CacheMan.GetUserMini(x))
                 .ToList();
             return res;

@@ -101,16 +101,12 @@ namespace Service.Controllers
       }
       //Количество посещений, фиксируемых системой автоматического учета посещений (вварианте 3.6 и если есть СКУД)
       data.P1v18x1 = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == dateValue && x.PlaceId == 1).Select(x => x.IncomingValue).FirstOrDefault();
-      //Количество воспользовавшихся удаленно
-      data.P1v7x1 = AppDbContext.StatPersonRegisteredLogs.Where(x => x.UnitId == unitID && x.DateValue == dateValue && x.RemoteType == 1).Select(x => x.Id).Count();
 
       //P61v5	Количество посещений на выездных мероприятиях (в передвижных пунктах)
       data.P61v5 = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == dateValue && x.PlaceId == 2).Select(x => x.IncomingValue).FirstOrDefault();
       //P61v8	Количество посещений мероприятий на стадионе, в парке, зоопарке (и др. ПЕРЕДВИЖНЫХ И ВЫЕЗДНЫХ пунктов культурного (библиотечного) обслуживания на открытом воздухе)
       data.P61v8 = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == dateValue && x.PlaceId == 3).Select(x => x.IncomingValue).FirstOrDefault();
 
-      // P1v7x1 here counts RemoteType 1, while DiaryInputRegister.Add writes the same field from
-      // RemoteType 2, so the stored value depends on which endpoint ran last for the day.
       AppDbContext.SaveChanges();
       return 1;
     }
