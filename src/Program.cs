@@ -23,7 +23,7 @@ namespace Service
                 {
                     // Settings are read here, before Startup exists, because the listen URL and
                     // web root must be fixed while the host is being built.
-                    var appSettings = config.GetSection(nameof(AppSettings)).Get<AppSettings>();
+                    var appSettings = config.GetSection(nameof(AppSettings)).Get<AppSettings>() ?? new AppSettings();
 
                     webBuilder
                         .UseConfiguration(config)

@@ -36,7 +36,7 @@ namespace Service
             });
 
             services.Configure<AppSettings>(Configuration.GetSection(nameof(AppSettings)));
-            var appSettings = Configuration.GetSection(nameof(AppSettings)).Get<AppSettings>();
+            var appSettings = Configuration.GetSection(nameof(AppSettings)).Get<AppSettings>() ?? new AppSettings();
             // The same secret is turned into the signing key in JwtMiddleware; both must use the
             // same encoding or token validation fails.
             var key = Encoding.ASCII.GetBytes(appSettings.SecurityTokenSecret);

@@ -1,4 +1,6 @@
 using System.Net;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace Service.Tests;
@@ -29,12 +31,26 @@ public class StartTests(AppFixture app)
         await app.LoginAsync("admin", "admin");
         using (var db = app.Db())
         {
+            // A role gone from the table and a stale one in its place: the next start mends both.
+            db.AuthRoleTypes.Remove(db.AuthRoleTypes.Single(x => x.Id == (int)Service.Core.Permission.Role.PAC_Login));
+            db.AuthRoleTypes.Add(new Service.Models.AppDbContext.AuthRoleType { Id = 99, Name = "Stale" });
+            db.SaveChanges();
+        }
+        new Service.Core.Storage.UserService(app.Services.GetRequiredService<IConfiguration>());
+        using (var db = app.Db())
+        {
             var roles = db.AuthRoleTypes.OrderBy(x => x.Id).ToList();
             Assert.Equal(Enum.GetNames<Service.Core.Permission.Role>(), roles.Select(x => x.Name));
             Assert.Equal([14, 15, 16, 17, 18], roles.Where(x => x.HasSubRole).Select(x => x.Id));
         }
 
         Assert.Equal(AppFixture.IndexHtml, await app.CreateClient().GetStringAsync("/"));
+    }
+
+    [Fact]
+    public void HostIsBuiltWithoutASettingsFile()
+    {
+        using var host = Program.CreateHostBuilder([], new ConfigurationBuilder().Build()).Build();
     }
 
     [Fact]

@@ -257,6 +257,7 @@ namespace Service.Controllers
                 .ToList();
 
             entity.AuthLogins.Add(authLogin);
+            entity.SaveChanges();
 
             var histM = new HistoryMaster();
             histM.DateCreated = DateTime.Now;

@@ -7,7 +7,8 @@ namespace Service.Core
         /// <summary>
         /// The default is a new random secret on each start, so tokens would not survive a restart.
         /// </summary>
-        public string SecurityTokenSecret { get; set; } = $"Random secret string {Guid.NewGuid()}";
+        public string SecurityTokenSecret { get; set; } = RandomSecret;
+        private static readonly string RandomSecret = $"Random secret string {Guid.NewGuid()}";
         public int SecurityTokenExpirationTimeMinutes { get; set; } = 5;
         public int RefreshTokenExpirationTimeMinutes { get; set; } = 120;
         public bool IsMultipleSessionAllowed { get; set; } = true;

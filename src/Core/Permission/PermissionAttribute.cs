@@ -62,11 +62,11 @@ namespace Service.Core.Permission
 
                 if (roleValue.Length > 0)
                 {
-                    int roleId = int.Parse(roleValue);
+                    bool isNumber = int.TryParse(roleValue, out int roleId);
 
                     rolesFound.Add(role);
 
-                    if (!IsSubRoleAllowed(user, role, roleId))
+                    if (!isNumber || !IsSubRoleAllowed(user, role, roleId))
                         isDenied = true;
                 }
             }
@@ -122,12 +122,12 @@ namespace Service.Core.Permission
 
                         if (parameters != null && parameters.ContainsKey(name))
                         {
-                            string roleValue = parameters[name].ToString();
-                            int roleId = int.Parse(roleValue);
+                            string roleValue = parameters[name]?.ToString();
+                            bool isNumber = int.TryParse(roleValue, out int roleId);
 
                             rolesFound.Add(role);
 
-                            if (!IsSubRoleAllowed(user, role, roleId))
+                            if (!isNumber || !IsSubRoleAllowed(user, role, roleId))
                                 isDenied = true;
                         }
                     }

@@ -79,16 +79,16 @@ namespace Service.Core.Storage
         /// <returns></returns>
         public IEnumerable<int> FilterAllowedLibraries(IEnumerable<int> libraries)
         {
-            // A sub-role of -1 under AccessToAIS grants every library; throws if AccessToAIS has
-            // no entry.
+            // A sub-role of -1 under AccessToAIS grants every library; none is allowed if
+            // AccessToAIS has no entry.
             lock (this)
-                return libraries.Where(x => SubRoles[(int)Role.AccessToAIS].Contains(x) || SubRoles[(int)Role.AccessToAIS].Contains(-1));
+                return libraries.Where(x => HasUnit(x)).ToList();
         }
 
         public bool HasUnit(int unitID)
         {
             lock (this)
-                return SubRoles[(int)Role.AccessToAIS].Contains(unitID) || SubRoles[(int)Role.AccessToAIS].Contains(-1);
+                return SubRoles.TryGetValue((int)Role.AccessToAIS, out var units) && (units.Contains(unitID) || units.Contains(-1));
         }
 
         public int AisUserId
@@ -249,10 +249,10 @@ namespace Service.Core.Storage
                     var authLoginRoles = AppDbContext.AuthLoginRoles.Where(x => x.LoginId == LoginId && x.RoleType.HasSubRole).AsEnumerable().GroupBy(x => x.RoleTypeId);
                     SubRoles = authLoginRoles.ToDictionary(x => x.Key, x => x.Select(a => a.RoleSubId).ToHashSet());
                 }
-            }
 
-            // Runs outside the lock, after SubRoles has been assigned for the non-admin path.
-            ReloadRolesPartial();
+                // Runs after SubRoles has been assigned for the non-admin path.
+                ReloadRolesPartial();
+            }
         }
 
 

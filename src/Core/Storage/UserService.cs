@@ -72,7 +72,7 @@ namespace Service.Core.Storage
         public UserService(IConfiguration configuration)
         {
             Configuration = configuration;
-            AppSettings = Configuration.GetSection("AppSettings").Get<AppSettings>();
+            AppSettings = Configuration.GetSection("AppSettings").Get<AppSettings>() ?? new AppSettings();
             Extension(configuration);
             CheckDatabase(configuration);
             ConstructorPartial(configuration);
@@ -102,19 +102,22 @@ namespace Service.Core.Storage
         {
             if (loginId < 1)
                 return null;
-            UserContext userContext = UserContexts.GetValueOrDefault(loginId);
-            if (userContext == null)
+            lock (UserContexts)
             {
-                userContext = new UserContext(loginId, this);
-                UserContexts.Add(loginId, userContext);
-            }
+                UserContext userContext = UserContexts.GetValueOrDefault(loginId);
+                if (userContext == null)
+                {
+                    userContext = new UserContext(loginId, this);
+                    UserContexts.Add(loginId, userContext);
+                }
 
-            return userContext;
+                return userContext;
+            }
         }
 
         public AuthPack Auth(string username, string password, ClientMetaData clientInfo)
         {
-            var appDbContext = GetAppDbContext();
+            using var appDbContext = GetAppDbContext();
 
             var passSalt = appDbContext.AuthLogins
                    .Where(x => x.Login == username.ToLower())
@@ -163,7 +166,7 @@ namespace Service.Core.Storage
         }
         public AuthPack Auth(Guid refreshToken, ClientMetaData clientInfo)
         {
-            var appDbContext = GetAppDbContext();
+            using var appDbContext = GetAppDbContext();
 
             var session =
                 appDbContext.AuthSessions
@@ -190,7 +193,7 @@ namespace Service.Core.Storage
         }
         public AuthPack Auth(int loginId, ClientMetaData clientInfo)
         {
-            var appDbContext = GetAppDbContext();
+            using var appDbContext = GetAppDbContext();
 
             var userContext = GetUserContext(loginId);
 
@@ -228,7 +231,7 @@ namespace Service.Core.Storage
         }
         public void UnAuth(Guid refreshToken, bool isUnAuthAll = false)
         {
-            var appDB = GetAppDbContext();
+            using var appDB = GetAppDbContext();
 
             var session =
                 appDB.AuthSessions
@@ -241,7 +244,8 @@ namespace Service.Core.Storage
                 appDB.AuthSessions.Remove(session);
             appDB.SaveChanges();
 
-            UserContexts.Remove(session.LoginId);
+            lock (UserContexts)
+                UserContexts.Remove(session.LoginId);
         }
         private AuthPack Auth(AuthSession authSession)
         {
@@ -254,7 +258,7 @@ namespace Service.Core.Storage
 
             if (!AppSettings.IsMultipleSessionAllowed)
             {
-                AppDbContext appDbContext = GetAppDbContext();
+                using AppDbContext appDbContext = GetAppDbContext();
                 var sessionsToRemove = appDbContext.AuthSessions
                     .Where(x => x.LoginId == loginID && x.Id != authSession.Id);
                 appDbContext.AuthSessions.RemoveRange(sessionsToRemove);
@@ -337,7 +341,7 @@ namespace Service.Core.Storage
         /// <param name="loginID"></param>
         public void DropOtherContext(int loginID)
         {
-            lock (this)
+            lock (UserContexts)
             {
                 if (!UserContexts.ContainsKey(loginID))
                     return;
@@ -560,12 +564,11 @@ namespace Service.Core.Storage
 
             #region * (1236) * Заполнение справочника дат
             DateTime dateValue = new DateTime(2020, 1, 1);
-            for (int i = 0; i < 356 * 20; i++)
+            for (int i = 0; i < (dateValue.AddYears(20) - dateValue).Days; i++)
             {
-                dateValue = dateValue.AddDays(1);
                 appDB.CatDataDayLists.Add(new CatDataDayList()
                 {
-                    DateValue = dateValue,
+                    DateValue = dateValue.AddDays(i),
                 });
             }
             #endregion
@@ -1336,18 +1339,17 @@ $BODY$;
                     DB.AuthRoleTypes.Remove(roleInDb);
                 }
 
-            if (dbRoleTypes.Count < confRoleTypes.Count)
+            foreach (int i in confRoleTypes.Keys.Where(x => !dbRoleTypes.ContainsKey(x)))
             {
                 needSave = true;
-                for (int i = dbRoleTypes.Count + 1; i < confRoleTypes.Count + 1; i++)
-                    DB.AuthRoleTypes.Add(
-                        new AuthRoleType()
-                        {
-                            Id = i,
-                            Name = confRoleTypes[i].ToString(),
-                            HasSubRole = RolesWithSub.Contains(confRoleTypes[i])
-                        }
-                    );
+                DB.AuthRoleTypes.Add(
+                    new AuthRoleType()
+                    {
+                        Id = i,
+                        Name = confRoleTypes[i].ToString(),
+                        HasSubRole = RolesWithSub.Contains(confRoleTypes[i])
+                    }
+                );
             }
 
             if (needSave)
