@@ -35,7 +35,9 @@ public class AttachFileTests(AppFixture app)
         var pngName = await Upload(png, "picture.png");
         var textName = await Upload(text, "notes.txt");
 
-        Assert.Equal(png, await app.CreateClient().GetByteArrayAsync($"AttachFiles/{pngName}"));
+        // Read while another download of it is under way.
+        using (File.OpenRead(Stored(pngName)))
+            Assert.Equal(png, await app.CreateClient().GetByteArrayAsync($"AttachFiles/{pngName}"));
         Assert.Equal(text, await app.CreateClient().GetByteArrayAsync($"AttachFiles/{textName}"));
         Assert.False(File.Exists(Stored(textName + "_50.jpg")));
         using var db = app.Db();

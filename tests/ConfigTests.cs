@@ -50,6 +50,11 @@ public class ConfigTests(AppFixture app)
         var page = await admin.GetAsync($"api/AdminConfigBookLanguages?unitID={unit}&skip=0&take=10").JsonAsync();
         Assert.Equal(["en", "ru"], Codes(page));
         Assert.All(page["Items"].AsArray(), x => Assert.True((bool)x["IsInherit"]));
+        page = await admin.GetAsync($"api/AdminConfigBookLanguages?unitID={unit}&skip=1&take=1").JsonAsync();
+        Assert.Equal(["ru"], Codes(page));
+        Assert.Equal(2, (int)page["TotalRowCount"]);
+        page = await admin.GetAsync($"api/AdminConfigBookLanguages?unitID={unit}&skip=0&take=10&search=RU").JsonAsync();
+        Assert.Equal(["ru"], Codes(page));
 
         await admin.PutAsync($"api/AdminConfigBookLanguages?unitID={unit}&code=de", null).JsonAsync();
         await admin.PostAsync($"api/AdminConfigBookLanguages/Default?unitID={unit}&code=de", null).JsonAsync();

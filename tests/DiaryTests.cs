@@ -65,21 +65,21 @@ public class DiaryTests(AppFixture app)
 
         await Register(admin, unit, 40, 1, remote: 2).JsonAsync();
         await add(2, 1);
-        await add(-5, 1); // a positive value takes any decrement: -3
+        await add(-5, 1); // a positive value takes a decrement down to zero
         await add(-1, 1); // a value not above zero takes none
         await add(4, 2);
         await add(3, 2);
 
         var day = Day(unit);
         // A visit keeps the day's remote registration.
-        Assert.Equal([-3, 7, 0, 1], new[] { day.P1v18x1, day.P61v5, day.P61v8, day.P1v7x1 });
+        Assert.Equal([0, 7, 0, 1], new[] { day.P1v18x1, day.P61v5, day.P61v8, day.P1v7x1 });
         var counts = await admin.GetAsync($"api/DiaryInputVisit?unitID={unit}&dateStart={Today}&dateFinish={Tomorrow}").JsonAsync();
-        Assert.Equal(["1:-3", "2:7", "3:0"], counts.AsArray().Select(x => $"{x["PlaceID"]}:{x["Count"]}"));
+        Assert.Equal(["1:0", "2:7", "3:0"], counts.AsArray().Select(x => $"{x["PlaceID"]}:{x["Count"]}"));
         var auto = await admin.GetAsync($"api/DiaryInputVisit/Auto?unitID={unit}&dateStart={Today}&dateFinish={Tomorrow}").JsonAsync();
         Assert.Equal(0, (int)auto["CountIn"]);
 
         var visitation = await admin.GetAsync($"api/DiaryVisitationVisit?date={Today}&unitID={unit}").JsonAsync();
-        Assert.Equal([-3, 7, 0], new[] { "Count", "CountRemote", "CountMovings" }.Select(x => (int)visitation[x]));
+        Assert.Equal([0, 7, 0], new[] { "Count", "CountRemote", "CountMovings" }.Select(x => (int)visitation[x]));
     }
 
     [Fact]

@@ -70,6 +70,8 @@ public class SummaryTests(AppFixture app)
         var (admin, unit) = await app.DiaryAsync();
 
         Assert.False((bool)await Set(admin, unit, new DateTime(2025, 5, 5), Change("P1V2", 1), Change("P99V99", 1)));
+        // Only the figures are cells: the row's unit, key and dates are not.
+        Assert.False((bool)await Set(admin, unit, new DateTime(2025, 5, 5), Change("UnitId", 1)));
         using var db = app.Db();
         Assert.Empty(db.StatData1236s.Where(x => x.UnitId == unit));
         Assert.Empty(db.HistoryMasters.Where(x => x.UnitId == unit));
@@ -88,18 +90,19 @@ public class SummaryTests(AppFixture app)
         db.SaveChanges();
         JsonNode Changes(int dateId, params JsonNode[] changed) => new JsonArray(new JsonObject
         {
-            ["DateValue"] = day, ["EventID"] = unitEvent.Id, ["EventDateRangeID"] = dateId, ["Changed"] = new JsonArray(changed),
+            ["DateValue"] = day.AddHours(9), ["EventID"] = unitEvent.Id, ["EventDateRangeID"] = dateId, ["Changed"] = new JsonArray(changed),
         });
 
-        var set = await admin.PostAsJsonAsync("api/DiarySummary/Set", new JsonObject
-        {
-            ["unitID"] = unit,
-            ["changings"] = new JsonArray(),
-            ["changingsEvent"] = Changes(eventDate.Id, Change("6", 2), Change("26.1", 3), Change("3", 4), Change("28", 77)),
-            ["changingsExhibition"] = Changes(exhibitionDate.Id, Change("4", 5)),
-        }).JsonAsync();
+        // Saved twice, with the time of day: one row a day for each.
+        for (var i = 0; i < 2; i++)
+            Assert.True((bool)await admin.PostAsJsonAsync("api/DiarySummary/Set", new JsonObject
+            {
+                ["unitID"] = unit,
+                ["changings"] = new JsonArray(),
+                ["changingsEvent"] = Changes(eventDate.Id, Change("6", 2), Change("26.1", 3), Change("3", 4), Change("28", 77)),
+                ["changingsExhibition"] = Changes(exhibitionDate.Id, Change("4", 5)),
+            }).JsonAsync());
 
-        Assert.True((bool)set);
         using var check = app.Db();
         var counts = check.StatDataEventDateRanges.Single(x => x.UnitEventDateId == eventDate.Id);
         Assert.Equal([2, 3, 4], new[] { counts.CountPersonDisabled, counts.CountOnlineAge1, counts.CountAge3 });
@@ -120,6 +123,7 @@ public class SummaryTests(AppFixture app)
                 new { Cells = new[] { Cell("Day", rowSpan: 2), Cell("Count", colSpan: 2) } },
                 new { Cells = new[] { Cell("in"), Cell("out") } },
                 new { Cells = new[] { Cell("1"), Cell("12"), Cell("3") } },
+                new { Cells = new[] { Cell("total") } },
             },
         };
         var notes = new { Name = "Notes", Rows = new[] { new { Cells = new[] { Cell("quiet day") } } } };
@@ -138,7 +142,7 @@ public class SummaryTests(AppFixture app)
         Assert.Equal(["in", "out"], new[] { sheet.Cells["B3"].Value, sheet.Cells["C3"].Value });
         Assert.Equal([1d, 12d, 3d], new[] { "A4", "B4", "C4" }.Select(x => sheet.Cells[x].Value));
         Assert.True(sheet.Cells["A1"].Style.Font.Bold);
-        // The second table starts right after the first one's last row.
+        // The second table starts right after the first one's widest row.
         Assert.Equal(["Notes", "quiet day"], new[] { sheet.Cells["D1"].Value, sheet.Cells["D2"].Value });
         Assert.True(sheet.Cells["D1"].Style.Font.Bold);
     }

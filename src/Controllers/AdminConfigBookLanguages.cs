@@ -22,8 +22,13 @@ namespace Service.Controllers
         {
             var context = AppDbContext;
             var found = HelperUtils.GetUnitWithParents(unitID, context);
-            var query = context.CatBookLanguages.OrderBy(x => x.Code).Skip(skip).Take(take);
-            var temp = query.Join(context.UnitConfigBookLanguages.Where(y => found.Contains(y.UnitId)), x => x.Code, y => y.Code, (x, y) => new { x.Code, x.Name, y.IsDefault, y.UnitId }).AsEnumerable();
+            var query = context.CatBookLanguages.Join(context.UnitConfigBookLanguages.Where(y => found.Contains(y.UnitId)), x => x.Code, y => y.Code, (x, y) => new { x.Code, x.Name, y.IsDefault, y.UnitId });
+            if (!string.IsNullOrEmpty(search))
+            {
+                search = search.ToLower();
+                query = query.Where(x => (x.Code + x.Name).ToLower().Contains(search));
+            }
+            var temp = query.OrderBy(x => x.Code).Skip(skip).Take(take).AsEnumerable();
             var items = temp.Select(x =>
             {
                 var i = new AdminConfigBookLanguagesRow { Code = x.Code, Name = x.Name };
@@ -35,7 +40,7 @@ namespace Service.Controllers
             }).ToList();
             return new PagePack<AdminConfigBookLanguagesRow>
             {
-                TotalRowCount = context.CatBookLanguages.Count(),
+                TotalRowCount = query.Count(),
                 Items = items
             };
         }
@@ -54,6 +59,8 @@ namespace Service.Controllers
         {
             var c = AppDbContext;
             var lang = c.UnitConfigBookLanguages.FirstOrDefault(x => x.UnitId == unitID && x.Code == code);
+            if (lang == null)
+                return 0;
             c.UnitConfigBookLanguages.Remove(lang);
             c.SaveChanges();
             return -1;

@@ -71,6 +71,8 @@ namespace Service.Controllers
         {
             var c = AppDbContext;
             var range = c.UnitConfigAgeRanges.FirstOrDefault(x => x.Id == ageRangeID && x.UnitId == unitID);
+            if (range == null)
+                return -1;
             c.UnitConfigAgeRanges.Remove(range);
             c.SaveChanges();
             return 1;

@@ -30,7 +30,7 @@ namespace Service.Controllers
         public Stream GetFile([FromRoute]string content)
         {
             string filePath = Path.Combine(AttachFilesPath, Path.GetFileName(content));
-            return System.IO.File.Open(filePath, FileMode.Open);
+            return System.IO.File.OpenRead(filePath);
         }
 
         [HttpPut]
@@ -44,16 +44,17 @@ namespace Service.Controllers
 
             Directory.CreateDirectory(folder);
             string filePath = Path.Combine(folder, relName);
-            var fileStream=System.IO.File.Create(filePath);
+            using var fileStream=System.IO.File.Create(filePath);
             file.CopyTo(fileStream);
             if (AttachFileManager.IsImage(ext))
             {
                 fileStream.Seek(0, SeekOrigin.Begin);
-                var img = System.DrawingCore.Image.FromStream(fileStream);
+                using var img = System.DrawingCore.Image.FromStream(fileStream);
                 var iths = AttachFileManager.GetImageThumbnails(img);
                 foreach(var ith in iths)
                 {
                     var fileNameThumbnail = Path.Combine(folder, relName + $"_{ith.Size}.jpg");
+                    using (ith.Image)
                     using (var n = System.IO.File.Create(fileNameThumbnail))
                     {
                         ith.Image.Save(n, System.DrawingCore.Imaging.ImageFormat.Jpeg);

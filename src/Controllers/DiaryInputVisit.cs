@@ -74,12 +74,11 @@ namespace Service.Controllers
         };
         AppDbContext.StatPersonIncomingLogs.Add(row);
       }
-      // A decrement applies only while the value is positive, which keeps a value reached by steps
-      // of one from going below zero. A larger negative count, such as -5 on a value of 2, still
-      // applies and gives -3. A zero count changes nothing, though a new row with value 0 is still
+      // A decrement applies only while the value is positive, and never goes below zero: -5 on a
+      // value of 2 gives 0. A zero count changes nothing, though a new row with value 0 is still
       // saved.
       if (count > 0 || (count < 0 && row.IncomingValue > 0))
-        row.IncomingValue += count;
+        row.IncomingValue = Math.Max(0, row.IncomingValue + count);
 
       // Saved first so the recount queries below read the updated IncomingValue.
       AppDbContext.SaveChanges();

@@ -22,7 +22,7 @@ namespace Service.Controllers
         [Route("XlsxGenereate")]
         public Stream GetXLS_Generate([FromBody] SummaryXlsxGenPack pack)
         {
-            var package = new ExcelPackage();
+            using var package = new ExcelPackage();
             var pages = pack.Pages;
             var h = new SummaryXlsxHelper(pack.Lang, pack.DateStart, pack.DateEnd);
             for (var i = 0; i < pages.Count; i++) {
@@ -32,13 +32,18 @@ namespace Service.Controllers
             }
 
             var tempFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".xlsx");
-            var fs = System.IO.File.Create(tempFile);
-            package.SaveAs(fs);
-            fs.Close();
-            var ms = new System.IO.MemoryStream();
-            ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(tempFile));
-            System.IO.File.Delete(tempFile); 
-            return ms;
+            try
+            {
+                using (var fs = System.IO.File.Create(tempFile))
+                    package.SaveAs(fs);
+                var ms = new System.IO.MemoryStream();
+                ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(tempFile));
+                return ms;
+            }
+            finally
+            {
+                System.IO.File.Delete(tempFile);
+            }
         }
 
         public DiarySummary(UserService s) : base(s) { }
@@ -241,6 +246,8 @@ namespace Service.Controllers
                         continue;
                     }
                     ch.Name = ch.Name.Replace("V", "v");
+                    if (!ch.Name.StartsWith("P"))
+                        throw new Exception("Only the P columns can be changed");
                     entity.Entry(data1236).Property(ch.Name).CurrentValue = ch.Value;
                 }
             }
@@ -306,7 +313,7 @@ namespace Service.Controllers
                     MessageText2 = ""
                 };
                 entity.HistoryMasters.Add(history);
-                var eventData = entity.StatDataEventDateRanges.FirstOrDefault(sed => sed.UnitEventDateId == change.EventDateRangeID && sed.DateValue == change.DateValue);
+                var eventData = entity.StatDataEventDateRanges.FirstOrDefault(sed => sed.UnitEventDateId == change.EventDateRangeID && sed.DateValue == dateValue);
                 if (eventData == null)
                 {
                     eventData = new StatDataEventDateRange()
@@ -380,7 +387,7 @@ namespace Service.Controllers
                 };
                 entity.HistoryMasters.Add(history);
 
-                var eventData = entity.StatDataEventDateRanges.FirstOrDefault(sed => sed.UnitEventDateId == change.EventDateRangeID && sed.DateValue == change.DateValue);
+                var eventData = entity.StatDataEventDateRanges.FirstOrDefault(sed => sed.UnitEventDateId == change.EventDateRangeID && sed.DateValue == change.DateValue.Date);
                 if (eventData == null)
                 {
                     eventData = new StatDataEventDateRange()

@@ -35,12 +35,12 @@ namespace Service.Helpers
 		}
 
 		/// <summary>
-		/// Searches the decoder list for a codec with a matching format GUID, and returns null when
+		/// Searches the encoder list for a codec with a matching format GUID, and returns null when
 		/// none is found.
 		/// </summary>
 		private static ImageCodecInfo GetEncoder(ImageFormat format)
 		{
-			ImageCodecInfo[] codecs = ImageCodecInfo.GetImageDecoders();
+			ImageCodecInfo[] codecs = ImageCodecInfo.GetImageEncoders();
 
 			foreach (ImageCodecInfo codec in codecs)
 			{
@@ -77,7 +77,7 @@ namespace Service.Helpers
                 newHeight = image.Height;
             }
                         
-            var imageThumbnail = new Bitmap(newWidth, newHeight);
+            using var imageThumbnail = new Bitmap(newWidth, newHeight);
             imageThumbnail.SetResolution(imageResolution, imageResolution);
 
 
@@ -113,7 +113,7 @@ namespace Service.Helpers
         public static string GetImageThumbnailBase64(System.DrawingCore.Image image, int maxWidth, int maxHeight)
         {   
 			// The maxWidth and maxHeight parameters are ignored; the bounds are always 130x110.
-			var imageThumbnail = GetImageThumbnail(image, 130, 110);		
+			using var imageThumbnail = GetImageThumbnail(image, 130, 110);		
 		
             string imageBase64;
 
@@ -161,9 +161,9 @@ namespace Service.Helpers
 		/// </summary>
 		public static byte[] GetImageThumbnailByteArray(byte[] imageBytes, int maxWidth, int maxHeight)
 		{
-            var ms = new MemoryStream(imageBytes);
-            var image = System.DrawingCore.Image.FromStream(ms);
-            var imgStream = GetImageThumbnailStream(image, maxWidth, maxHeight);
+            using var ms = new MemoryStream(imageBytes);
+            using var image = System.DrawingCore.Image.FromStream(ms);
+            using var imgStream = GetImageThumbnailStream(image, maxWidth, maxHeight);
 
             return imgStream.ToArray();
 		}

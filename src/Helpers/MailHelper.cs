@@ -18,7 +18,7 @@ namespace Service.Helpers
 				var adr1 = new MailAddress("notify@mail.example", "App_Notify");				
 				var adr2 = new MailAddress(emailTo);
 
-				var mailMsg = new MailMessage(adr1, adr2) { Subject = theme };
+				using var mailMsg = new MailMessage(adr1, adr2) { Subject = theme };
 
 				// Each input line becomes its own paragraph; carriage returns are removed so CRLF
 				// text splits the same way as LF text.
@@ -30,7 +30,7 @@ namespace Service.Helpers
 
 				mailMsg.IsBodyHtml = true;
 
-				var smtpClient = new SmtpClient("smtp.yandex.ru", 25)
+				using var smtpClient = new SmtpClient("smtp.yandex.ru", 25)
 				{
 					Credentials = new NetworkCredential("notify@mail.example", "<SMTP_PASSWORD>"),
 					EnableSsl = true

@@ -31,8 +31,8 @@ namespace Service.Helpers
 			{
 				tableIter++;
 
-                // Tables sit side by side on one sheet. Each one starts one column after where the
-                // previous table's last row ended.
+                // Tables sit side by side on one sheet. Each one starts in the column after the
+                // previous table's widest row.
                 sheet.Cells[1, cell].Value = table.Name;
 				sheet.Cells[1, cell].Style.Font.Bold = true;
 
@@ -42,6 +42,7 @@ namespace Service.Helpers
 				cursor = CURSOR_ROW_START;
 				tableStartCell = cell;
 				cell++;
+				int tableEndCell = cell;
 				
 				foreach (var row in table.Rows)
 				{
@@ -82,8 +83,10 @@ namespace Service.Helpers
 						cell += col.ColSpan;
 					}
 					
+					tableEndCell = Math.Max(tableEndCell, cell);
 					cursor++;
 				}				
+				cell = tableEndCell;
 			}
 		}
 	}

@@ -7,7 +7,7 @@ using SkiaSharp;
 
 namespace System.DrawingCore
 {
-    public class Image
+    public class Image : IDisposable
     {
         internal SKBitmap Pixels;
 
@@ -58,6 +58,8 @@ namespace System.DrawingCore
                 throw new NotSupportedException($"SkiaSharp cannot encode {format}.");
             data.SaveTo(stream);
         }
+
+        public void Dispose() => Pixels.Dispose();
     }
 
     public class Bitmap : Image

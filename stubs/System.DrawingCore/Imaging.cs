@@ -26,10 +26,10 @@ namespace System.DrawingCore.Imaging
         public Guid FormatID => Format.Guid;
 
         /// <summary>
-        /// One codec for each format SkiaSharp reads.
+        /// One codec for each format SkiaSharp writes.
         /// </summary>
-        public static ImageCodecInfo[] GetImageDecoders()
-            => Enum.GetValues<SKEncodedImageFormat>()
+        public static ImageCodecInfo[] GetImageEncoders()
+            => new[] { SKEncodedImageFormat.Jpeg, SKEncodedImageFormat.Png, SKEncodedImageFormat.Webp }
                 .Select(f => new ImageCodecInfo { Format = new ImageFormat(f) })
                 .ToArray();
     }

@@ -28,6 +28,7 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
     {
         MemoryStream ms = new();
         formFile.CopyTo(ms);
+        ms.Position = 0;
         return new ImageHelper(ms);
     }
     public static ImageHelper FromStream(MemoryStream stream)
@@ -64,7 +65,7 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
     {
         // Looks up by matching FormatID; returns null when no codec matches, and that null reaches
         // Image.Save in the compression branch.
-        ImageCodecInfo[] codecs = ImageCodecInfo.GetImageDecoders();
+        ImageCodecInfo[] codecs = ImageCodecInfo.GetImageEncoders();
 
         foreach (ImageCodecInfo codec in codecs)
         {
@@ -132,7 +133,7 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
             newHeight = newImageSize.Height;
         }
 
-        Image newImage = DrawImage(Image, newWidth, newHeight);
+        using Image newImage = DrawImage(Image, newWidth, newHeight);
 
         MemoryStream ms = new MemoryStream();
 
@@ -266,7 +267,7 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
 
         // Decoded again from the built stream so thumbnails reflect any resize or compression
         // already applied.
-        var _image = Image.FromStream(Stream);
+        using var _image = Image.FromStream(Stream);
 
         var result = sizePool
             .Select(size =>
