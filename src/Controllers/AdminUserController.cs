@@ -27,7 +27,7 @@ namespace Service.Controllers
 
             if (isIncludeSubUnits)
             {
-                var allUnits = HelperUtils.GetUnitWithChildrens(unitID, AppDbContext);
+                var allUnits = HelperUtils.GetUnitWithChildren(unitID, AppDbContext);
                 q = AppDbContext.AuthLoginExtends.Where(x => allUnits.Contains(x.UnitRootId));
             }
             else
@@ -88,7 +88,7 @@ namespace Service.Controllers
             var entity = AppDbContext;
             var ctx = UserContext;
 
-            var allUnits = HelperUtils.GetUnitWithChildrens(unitID, entity);
+            var allUnits = HelperUtils.GetUnitWithChildren(unitID, entity);
             var r = entity.AuthLoginExtends.Where(x => x.LoginId == userID && allUnits.Contains(x.UnitRootId))
                 .Select(x => new
                 {
@@ -447,7 +447,7 @@ namespace Service.Controllers
             var ctx = this.UserContext;
             var entity = AppDbContext;
 
-            var allUnits = HelperUtils.GetUnitWithChildrens(unitID, entity);
+            var allUnits = HelperUtils.GetUnitWithChildren(unitID, entity);
             var l = entity.AuthLoginExtends.Where(x => x.LoginId == loginID && allUnits.Contains(x.UnitRootId)).FirstOrDefault();
             if (l == null || IsUserEditingForbidden(UserContext, entity, loginID))
             {

@@ -105,7 +105,7 @@ namespace Service.Controllers
         [Route("UserShortByEnviromnent_Get")]
         public List<UserCardMiniInfo> UserShortByEnviromnent_Get(int unitID)
         {
-            var units = Helpers.HelperUtils.GetUnitWithChildrens(unitID, AppDbContext);
+            var units = Helpers.HelperUtils.GetUnitWithChildren(unitID, AppDbContext);
             var headUserIDs = AppDbContext.Units
                 .Where(x => units.Contains(x.Id) && x.HeadLoginId > 0)
                 .Select(x => x.HeadLoginId.Value)
@@ -131,7 +131,7 @@ namespace Service.Controllers
         public List<UserCardMiniInfo> UserShortByEnviromnentWithRoles_Get(int unitID, [FromBody]int[] roles)
         {
             var entity = AppDbContext;
-            var units = Helpers.HelperUtils.GetUnitWithChildrens(unitID, AppDbContext);
+            var units = Helpers.HelperUtils.GetUnitWithChildren(unitID, AppDbContext);
             var headUserIDs = entity.Units
                 .Where(x => units.Contains(x.Id) && x.HeadLoginId > 0)
                 .Select(x => x.HeadLoginId.Value)

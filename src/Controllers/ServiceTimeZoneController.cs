@@ -17,7 +17,7 @@ namespace Service.Controllers
         {
             UserContext.TimeZoneOffset = clientTzOffset;
 
-            return UserContext.ServiceTimzoneOffset;
+            return UserContext.ServiceTimezoneOffset;
         }
 
 

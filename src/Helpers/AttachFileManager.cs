@@ -7,7 +7,7 @@ using Service.Core;
 
 namespace Service.Helpers
 {
-    public class ImageIhumbnail
+    public class ImageThumbnail
     {
 		public System.DrawingCore.Image Image;
 		public int Size;
@@ -134,12 +134,12 @@ namespace Service.Helpers
 		/// Returns one thumbnail for each size, with each size used as both width and height
 		/// bounds.
 		/// </summary>
-		public static ImageIhumbnail[] GetImageThumbnails(System.DrawingCore.Image image, int[]? sizePool = null)
+		public static ImageThumbnail[] GetImageThumbnails(System.DrawingCore.Image image, int[]? sizePool = null)
 		{
 			sizePool = sizePool ?? SizePool;
 
 			return sizePool
-				.Select(size => new ImageIhumbnail { Image = GetImageThumbnail(image, size, size), Size = size })
+				.Select(size => new ImageThumbnail { Image = GetImageThumbnail(image, size, size), Size = size })
 				.ToArray();
 		}
 

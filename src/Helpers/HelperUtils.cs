@@ -29,7 +29,7 @@ namespace Service.Helpers
         /// <summary>
         /// Depth-first list of unitId and all of its descendants, with one query per node.
         /// </summary>
-        public static List<int> GetUnitWithChildrens(int unitId, AppDbContext ctx)
+        public static List<int> GetUnitWithChildren(int unitId, AppDbContext ctx)
         {
             var ret = new List<int>() { unitId };
 
@@ -38,7 +38,7 @@ namespace Service.Helpers
             if (children.Count > 0)
             {
                 foreach (var child in children)
-                    ret.AddRange(GetUnitWithChildrens(child, ctx));
+                    ret.AddRange(GetUnitWithChildren(child, ctx));
             }
 
             return ret;

@@ -28,7 +28,7 @@ public class AuthWindowsUser : IEquatable<AuthWindowsUser>
         string middleName,
         string surname,
         string accountname,
-        string principalNamename,
+        string principalName,
         string email,
         Guid? userGuid)
     {
@@ -42,7 +42,7 @@ public class AuthWindowsUser : IEquatable<AuthWindowsUser>
         MiddleName = IsNullOrString(middleName);
         Surname = IsNullOrString(surname);
         SamAccountName = IsNullOrString(accountname);
-        UserPrincipalName = IsNullOrString(principalNamename);
+        UserPrincipalName = IsNullOrString(principalName);
         Email = IsNullOrString(email);
         UserGuid = userGuid;
     }

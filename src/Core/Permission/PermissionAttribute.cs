@@ -149,7 +149,7 @@ namespace Service.Core.Permission
             if (isAllowAnonymous)
                 return;
 
-            bool isRoleCkeckFailed = false;
+            bool isRoleCheckFailed = false;
 
             var user = UserService.UserContextRead(context.HttpContext);
 
@@ -161,18 +161,18 @@ namespace Service.Core.Permission
                 if (rolesSucceed && rolesSubSucceed)
                     return;
 
-                isRoleCkeckFailed = true;
+                isRoleCheckFailed = true;
             }
 
             // A missing user gets 401, and a signed-in user failing a check gets 403.
-            Throw(context, isRoleCkeckFailed);
+            Throw(context, isRoleCheckFailed);
         }
 
-        private static void Throw(AuthorizationFilterContext context, bool isRoleCkeckFailed)
+        private static void Throw(AuthorizationFilterContext context, bool isRoleCheckFailed)
         {
             context.Result = new JsonResult(new Response<string>("Unauthorized"))
             {
-                StatusCode = isRoleCkeckFailed ? 403 : 401
+                StatusCode = isRoleCheckFailed ? 403 : 401
             };
         }
     }

@@ -65,10 +65,10 @@ public class CacheMan
         // Units with TypeId at or above this value count as big; smaller types are left out.
         const int bigUnitType = 3;
 
-        var units = HelperUtils.GetUnitWithChildrens(unitRootID, ctx);
+        var units = HelperUtils.GetUnitWithChildren(unitRootID, ctx);
 
         // A negative unitRootID takes all units; a positive one restricts to the ids from
-        // GetUnitWithChildrens; zero matches nothing.
+        // GetUnitWithChildren; zero matches nothing.
         var allUnits = ctx.Units.Where(x =>
             x.TypeId >= bigUnitType && !x.IsDeleted && (unitRootID < 0 || unitRootID > 0 && units.Contains(x.Id))).AsEnumerable()
             .Select(x => new HierarchyUnit
@@ -112,7 +112,7 @@ public class CacheMan
         var ctx = UserService.GetAppDbContext();
         var loginID = Ctx.LoginId;
 
-        var units = HelperUtils.GetUnitWithChildrens(unitRootID, ctx);
+        var units = HelperUtils.GetUnitWithChildren(unitRootID, ctx);
 
         var allUnits = ctx.Units.Where(x => !x.IsDeleted && (unitRootID < 0 || unitRootID > 0 && units.Contains(x.Id))).AsEnumerable()
             .Select(x => new HierarchyUnit
@@ -354,7 +354,7 @@ public class CacheMan
     #endregion
     #region "UnitsWithIsRecordSubordination"
 
-    private readonly object lockUnitsWithIsRecordSubordiantion = new();
+    private readonly object lockUnitsWithIsRecordSubordination = new();
 
     #endregion
 

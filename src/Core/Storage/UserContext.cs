@@ -339,6 +339,6 @@ namespace Service.Core.Storage
             return GetClientDateTime(DateTime.Now);
         }
 
-        public static double ServiceTimzoneOffset = TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).TotalMinutes;
+        public static double ServiceTimezoneOffset = TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).TotalMinutes;
     }
 }

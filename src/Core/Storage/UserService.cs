@@ -372,7 +372,7 @@ namespace Service.Core.Storage
             if (isCreated)
             {
                 Console.WriteLine("[UserService] CheckDatabase: DataBase has been created");
-                CreateDatabaseStoredProscesuresAndDefaultData(configuration);
+                CreateDatabaseStoredProceduresAndDefaultData(configuration);
             }
             else
             {
@@ -380,7 +380,7 @@ namespace Service.Core.Storage
             }
         }
 
-        private void CreateDatabaseStoredProscesuresAndDefaultData(IConfiguration configuration)
+        private void CreateDatabaseStoredProceduresAndDefaultData(IConfiguration configuration)
         {
             var appDB = GetAppDbContext();
 

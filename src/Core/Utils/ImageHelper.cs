@@ -77,7 +77,7 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
         return null;
     }
 
-    private static ImageSize CalcDimensions(Image image, int minWidth, int minHeight, bool saveAspectRatio, bool isMinDimenstion)
+    private static ImageSize CalcDimensions(Image image, int minWidth, int minHeight, bool saveAspectRatio, bool isMinDimension)
     {
         // Without aspect ratio the exact requested width and height are used, so the image may be
         // stretched.
@@ -91,7 +91,7 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
 
         Func<int, int, int> calcSideFunc = Math.Max;
 
-        if (isMinDimenstion)
+        if (isMinDimension)
         {
             calcSideFunc = Math.Min;
         }
@@ -118,7 +118,7 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
         int WidthMin,
         int HeightMin,
         bool isSaveAspectRatio,
-        bool isMinDimenstion,
+        bool isMinDimension,
         ImageFormat ImageFormat,
         bool HasCompression,
         long CompressionLevel)
@@ -128,7 +128,7 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
 
         if (HasResize)
         {
-            var newImageSize = CalcDimensions(Image, WidthMin, HeightMin, isSaveAspectRatio, isMinDimenstion);
+            var newImageSize = CalcDimensions(Image, WidthMin, HeightMin, isSaveAspectRatio, isMinDimension);
             newWidth = newImageSize.Width;
             newHeight = newImageSize.Height;
         }
@@ -208,9 +208,9 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
         return newImage;
     }
 
-    private static Image ResizeImage(Image image, int minWidth, int minHeight, bool saveAspectRatio, bool isMinDimenstion)
+    private static Image ResizeImage(Image image, int minWidth, int minHeight, bool saveAspectRatio, bool isMinDimension)
     {
-        ImageSize imageSize = CalcDimensions(image, minWidth, minHeight, saveAspectRatio, isMinDimenstion);
+        ImageSize imageSize = CalcDimensions(image, minWidth, minHeight, saveAspectRatio, isMinDimension);
         return DrawImage(image, imageSize.Width, imageSize.Height);
     }
 
@@ -259,7 +259,7 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
     /// Each size in the pool becomes a JPEG whose shorter side is at most that size, encoded at the
     /// given quality. The default pool is 50, 150 and 300.
     /// </summary>
-    public ImageIhumbnail[] GetImageThumbnails(long compressionLevel = 80, int[] sizePool = null)
+    public ImageThumbnail[] GetImageThumbnails(long compressionLevel = 80, int[] sizePool = null)
     {
         sizePool ??= SizePool;
 
@@ -271,7 +271,7 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
 
         var result = sizePool
             .Select(size =>
-                new ImageIhumbnail
+                new ImageThumbnail
                 {
                     Image = Image.FromStream(
                         ImageConvert(_image, true, size, size, true, true, ImageFormat.Jpeg, true, compressionLevel)

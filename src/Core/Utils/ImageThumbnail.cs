@@ -12,9 +12,9 @@ namespace Service.Core.Utils
 
     }
     /// <summary>
-    /// Same shape as Service.Helpers.ImageIhumbnail, but it uses System.Drawing's Image type.
+    /// Same shape as Service.Helpers.ImageThumbnail, but it uses System.Drawing's Image type.
     /// </summary>
-    public class ImageIhumbnail
+    public class ImageThumbnail
     {
         public Image Image;
         public int Size;
