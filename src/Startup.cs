@@ -30,7 +30,7 @@ namespace Service
             {
                 // A null naming policy keeps C# property names unchanged in JSON instead of
                 // camel-casing them.
-                options.JsonSerializerOptions.PropertyNamingPolicy = null; //UseDotNetDefaultNaming;                
+                options.JsonSerializerOptions.PropertyNamingPolicy = null;
                 options.JsonSerializerOptions.Converters.Add(new DateOnlyJsonConverter());
                 options.JsonSerializerOptions.Converters.Add(new TimeOnlyJsonConverter());
             });

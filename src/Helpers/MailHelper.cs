@@ -11,14 +11,14 @@ namespace Service.Helpers
         /// Returns 1 on success and -1 on any failure, including an invalid address; the exception
         /// itself is discarded.
         /// </summary>
-        public static int SendEmail(string emailTo, string theme, string message)
+        public static int SendEmail(string emailTo, string subject, string message)
         {
 			try
 			{
-				var adr1 = new MailAddress("notify@mail.example", "App_Notify");				
-				var adr2 = new MailAddress(emailTo);
+				var from = new MailAddress("notify@mail.example", "App_Notify");				
+				var to = new MailAddress(emailTo);
 
-				using var mailMsg = new MailMessage(adr1, adr2) { Subject = theme };
+				using var mailMsg = new MailMessage(from, to) { Subject = subject };
 
 				// Each input line becomes its own paragraph; carriage returns are removed so CRLF
 				// text splits the same way as LF text.

@@ -82,8 +82,7 @@ namespace Service.Core.Permission
             // binding read the body again.
             using (StreamReader reader = new (request.Body, System.Text.Encoding.UTF8, true, -1, true))
             {
-                string r = await reader.ReadToEndAsync();
-                requestBody = r;
+                requestBody = await reader.ReadToEndAsync();
                 // Lowercasing lets JSON keys match the lowercased role names below, so a body key
                 // matches its role name in any letter case.
                 requestBody = requestBody.ToLower();

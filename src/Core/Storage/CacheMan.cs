@@ -60,7 +60,6 @@ public class CacheMan
     public List<HierarchyUnit> GetHierarchyBigUnits(int unitRootID)
     {
         var ctx = UserService.GetAppDbContext();
-        var loginID = Ctx.LoginId;
 
         // Units with TypeId at or above this value count as big; smaller types are left out.
         const int bigUnitType = 3;
@@ -110,7 +109,6 @@ public class CacheMan
     public List<HierarchyUnit> GetHierarchyUnits(int unitRootID)
     {
         var ctx = UserService.GetAppDbContext();
-        var loginID = Ctx.LoginId;
 
         var units = HelperUtils.GetUnitWithChildren(unitRootID, ctx);
 
@@ -134,7 +132,6 @@ public class CacheMan
     public List<HierarchyUnit> GetHierarchyUnits(int unitID, Expression<Func<Unit, bool>> predicate)
     {
         var ctx = UserService.GetAppDbContext();
-        var loginID = Ctx.LoginId;
 
         // The caller's predicate is combined with the deleted filter; unitID takes no part in the
         // query.

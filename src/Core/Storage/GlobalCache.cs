@@ -18,9 +18,9 @@ namespace Service.Core.Storage
         private UserService UserService;
 
         object LockL10n = new object();
-        List<Service.Models.AppDbContext.L10nLanguage> L10nLanguages;
-        List<Service.Models.AppDbContext.L10nTranslate> L10nTranslates;
-        public List<Service.Models.AppDbContext.L10nLanguage> GetLanguages()
+        List<L10nLanguage> L10nLanguages;
+        List<L10nTranslate> L10nTranslates;
+        public List<L10nLanguage> GetLanguages()
         {
             // Both lists share one lock, so a reset cannot interleave with a lazy load of either
             // list.
@@ -34,7 +34,7 @@ namespace Service.Core.Storage
                 return L10nLanguages;
             }
         }
-        public List<Service.Models.AppDbContext.L10nTranslate> GetTranslates()
+        public List<L10nTranslate> GetTranslates()
         {
             lock (LockL10n)
             {

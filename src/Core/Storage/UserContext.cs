@@ -190,16 +190,13 @@ namespace Service.Core.Storage
 
             foreach (var r in roles)
             {
-                var r2 = (Role)r.RoleTypeId;
-                var ifNotSub = !UserService.RolesWithSub.Contains(r2);
-                if (ifNotSub)
+                if (!UserService.RolesWithSub.Contains((Role)r.RoleTypeId))
                 {
                     Roles.Add(r.RoleTypeId);
                     continue;
                 }
 
-                var noc1 = !SubRoles.ContainsKey(r.RoleTypeId);
-                if (noc1)
+                if (!SubRoles.ContainsKey(r.RoleTypeId))
                 {
                     SubRoles[r.RoleTypeId] = new HashSet<int>();
                 }
@@ -297,7 +294,7 @@ namespace Service.Core.Storage
         /// </summary>
         bool HasAdminInRoles()
         {
-            return Roles.Contains((Int32)Role.IsAdmin);
+            return Roles.Contains((int)Role.IsAdmin);
         }
 
         void GetAllRoles()
@@ -305,8 +302,7 @@ namespace Service.Core.Storage
             SubRoles = new Dictionary<int, HashSet<int>>();
             foreach (var e in Enum.GetValues(typeof(Role)))
             {
-                var ifSub = UserService.RolesWithSub.Contains((Role)e);
-                if (ifSub)
+                if (UserService.RolesWithSub.Contains((Role)e))
                 {
                     SubRoles.Add((int)e, new HashSet<int>() { -1 });
                     continue;

@@ -40,7 +40,7 @@ namespace Service.Core.Storage
         [JsStatic]
         public static HashSet<int> ImmutableRoles = new HashSet<int>
         {
-                1,
+            (int)Role.IsAdmin,
             (int)Role.UnitIDSet,
             (int)Role.DoneDotCountDigit,
             (int)Role.DoneDotMin,
@@ -287,7 +287,6 @@ namespace Service.Core.Storage
                 Expires = DateTime.UtcNow.AddMinutes(minutesToExpired),
                 SigningCredentials = new SigningCredentials(new SymmetricSecurityKey(key), SecurityAlgorithms.HmacSha256)
             };
-            var roleClaims = tokenDescriptor.Subject.Claims.Where(c => c.Type == ClaimTypes.Role).ToList();
             var token = tokenHandler.CreateToken(tokenDescriptor);
             var jwtToken = tokenHandler.WriteToken(token);
 

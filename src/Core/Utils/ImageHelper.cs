@@ -22,7 +22,7 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
     private bool HasCompression;
     private bool IsBuilt;
     private ImageFormat ImageFormat = ImageFormat.Jpeg;
-    private static int[] SizePool = [50, 150, 300];
+    private static int[] SizePool = StaticData.AttachSizePool;
 
     public static ImageHelper FromFormFile(IFormFile formFile)
     {
@@ -113,40 +113,40 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
     }
 
     private static MemoryStream ImageConvert(
-        Image Image,
-        bool HasResize,
-        int WidthMin,
-        int HeightMin,
+        Image image,
+        bool hasResize,
+        int widthMin,
+        int heightMin,
         bool isSaveAspectRatio,
         bool isMinDimension,
-        ImageFormat ImageFormat,
-        bool HasCompression,
-        long CompressionLevel)
+        ImageFormat imageFormat,
+        bool hasCompression,
+        long compressionLevel)
     {
-        int newWidth = Image.Width;
-        int newHeight = Image.Height;
+        int newWidth = image.Width;
+        int newHeight = image.Height;
 
-        if (HasResize)
+        if (hasResize)
         {
-            var newImageSize = CalcDimensions(Image, WidthMin, HeightMin, isSaveAspectRatio, isMinDimension);
+            var newImageSize = CalcDimensions(image, widthMin, heightMin, isSaveAspectRatio, isMinDimension);
             newWidth = newImageSize.Width;
             newHeight = newImageSize.Height;
         }
 
-        using Image newImage = DrawImage(Image, newWidth, newHeight);
+        using Image newImage = DrawImage(image, newWidth, newHeight);
 
         MemoryStream ms = new MemoryStream();
 
-        if (!HasCompression)
+        if (!hasCompression)
         {
-            newImage.Save(ms, ImageFormat);
+            newImage.Save(ms, imageFormat);
         }
         else
         {
-            // The Quality parameter is a long, so CompressionLevel is passed as a long.
+            // The Quality parameter is a long, so compressionLevel is passed as a long.
             EncoderParameters encodeParams = new EncoderParameters(1);
-            encodeParams.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, CompressionLevel);
-            newImage.Save(ms, GetEncoder(ImageFormat), encodeParams);
+            encodeParams.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, compressionLevel);
+            newImage.Save(ms, GetEncoder(imageFormat), encodeParams);
         }
 
         // Rewound so callers and Image.FromStream read from the start.
@@ -201,7 +201,6 @@ public class ImageHelper : IImageHelperResized, IImageHelperCompressed, IImageHe
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
             g.PixelOffsetMode = PixelOffsetMode.HighQuality;
-            g.InterpolationMode = InterpolationMode.HighQualityBicubic;
             g.DrawImage(image, 0, 0, newWidth, newHeight);
         }
 
