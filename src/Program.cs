@@ -28,11 +28,11 @@ namespace Service
                     webBuilder
                         .UseConfiguration(config)
                         .UseStartup<Startup>()
-                        .UseUrls(appSettings.HostUrl!)
+                        .UseUrls(appSettings.HostUrl)
                         .UseWebRoot(
-                            Path.IsPathRooted(appSettings.StaticPath!)
+                            Path.IsPathRooted(appSettings.StaticPath)
                                 ? appSettings.StaticPath
-                                : Path.Combine(Directory.GetCurrentDirectory(), appSettings.StaticPath!));
+                                : Path.Combine(Directory.GetCurrentDirectory(), appSettings.StaticPath));
                 });
     }
 }

@@ -12,7 +12,7 @@ namespace Service.Core
             var str = reader.GetString();
 
             // Parsing depends on the current culture, and a JSON null will throw.
-            return DateOnly.Parse(str!);
+            return DateOnly.Parse(str);
         }
 
         public override void Write(Utf8JsonWriter writer, DateOnly value, JsonSerializerOptions options)

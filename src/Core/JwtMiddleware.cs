@@ -19,9 +19,9 @@ namespace Service.Core
     public class JwtTokenUser
     {        
         public int Id;
-        public string? Login;
-        public HashSet<int>? Roles;
-        public Dictionary<int, HashSet<int>>? SubRoles;
+        public string Login;
+        public HashSet<int> Roles;
+        public Dictionary<int, HashSet<int>> SubRoles;
     }
 
     public class JwtMiddleware
@@ -51,7 +51,7 @@ namespace Service.Core
             try
             {
                 var handler = new JwtSecurityTokenHandler();
-                byte[] key = Encoding.ASCII.GetBytes(_appSettings.SecurityTokenSecret!);
+                byte[] key = Encoding.ASCII.GetBytes(_appSettings.SecurityTokenSecret);
                 
                 // ClockSkew is zero, so a token is rejected the moment it expires, with no default
                 // grace period.

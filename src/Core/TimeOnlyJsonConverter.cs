@@ -12,7 +12,7 @@ namespace Service.Core
             var str = reader.GetString();
 
             // Parsing depends on the current culture, and a JSON null will throw.
-            return TimeOnly.Parse(str!);
+            return TimeOnly.Parse(str);
         }
 
         public override void Write(Utf8JsonWriter writer, TimeOnly value, JsonSerializerOptions options)

@@ -134,7 +134,7 @@ namespace Service.Helpers
 		/// Returns one thumbnail for each size, with each size used as both width and height
 		/// bounds.
 		/// </summary>
-		public static ImageThumbnail[] GetImageThumbnails(System.DrawingCore.Image image, int[]? sizePool = null)
+		public static ImageThumbnail[] GetImageThumbnails(System.DrawingCore.Image image, int[] sizePool = null)
 		{
 			sizePool = sizePool ?? SizePool;
 

@@ -104,7 +104,7 @@ namespace Service.Core.Permission
                 }
                 else
                 {
-                    Dictionary<string, object>? parameters;
+                    Dictionary<string, object> parameters;
 
                     try
                     {

@@ -25,7 +25,7 @@ public class CacheMan
 
     private readonly object lockCurrency = new();
 
-    private List<CatCurrency>? _Currencies;
+    private List<CatCurrency> _Currencies;
 
     public List<CatCurrency> Currencies
     {
@@ -38,7 +38,7 @@ public class CacheMan
                 ReloadCurrencies();
             }
 
-            return _Currencies!;
+            return _Currencies;
         }
     }
 
@@ -156,7 +156,7 @@ public class CacheMan
     /// Walks up a '/'-separated path until an ancestor is a key in dict, so a unit whose direct
     /// parent is missing attaches to the nearest existing one.
     /// </summary>
-    private static HierarchyUnit? BuildingTreeGetParent(Dictionary<string, HierarchyUnit> dict, string parentHierarchy)
+    private static HierarchyUnit BuildingTreeGetParent(Dictionary<string, HierarchyUnit> dict, string parentHierarchy)
     {
         if (dict.ContainsKey(parentHierarchy))
         {
@@ -186,7 +186,7 @@ public class CacheMan
         }).OrderBy(x => x.Name).ToList();
     }
 
-    private static HierarchyUnit? GetParentInTree(List<HierarchyUnit> units, int? parentId)
+    private static HierarchyUnit GetParentInTree(List<HierarchyUnit> units, int? parentId)
     {
         return units.FirstOrDefault(x => x.ID == parentId);
     }

@@ -14,12 +14,12 @@ namespace Service.Core.Storage
         public List<UserCardMiniInfoUnits> Positions { get; set; }
         public int ID { get; set; }
         public string Name { get; set; }
-        public string? LastName { get; set; }
-        public string? MiddleName { get; set; }
-        public string? PhotoUrl { get; set; }
+        public string LastName { get; set; }
+        public string MiddleName { get; set; }
+        public string PhotoUrl { get; set; }
         public string Phone { get; set; }
         public string Email { get; set; }
-        public string? Position { get; set; }
+        public string Position { get; set; }
 
         public UserCardMiniInfo()
         {

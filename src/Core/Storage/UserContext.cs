@@ -16,8 +16,8 @@ namespace Service.Core.Storage
         public int UnitRootId;
         int _AisUserId;
         int _AisCustomerId;
-        public AuthLogin? User;
-        public JwtTokenUser? UserJwt;
+        public AuthLogin User;
+        public JwtTokenUser UserJwt;
 
 
         private HashSet<int> Roles;
