@@ -37,17 +37,17 @@ public class AuthWindowsUser : IEquatable<AuthWindowsUser>
         LastLogon = lastLogon;
         // String fields are normalised from null to empty, so equality treats a missing value the
         // same as an empty one.
-        DisplayName = IsNullOrString(displayName);
-        GivenName = IsNullOrString(givenName);
-        MiddleName = IsNullOrString(middleName);
-        Surname = IsNullOrString(surname);
-        SamAccountName = IsNullOrString(accountname);
-        UserPrincipalName = IsNullOrString(principalName);
-        Email = IsNullOrString(email);
+        DisplayName = EmptyIfNull(displayName);
+        GivenName = EmptyIfNull(givenName);
+        MiddleName = EmptyIfNull(middleName);
+        Surname = EmptyIfNull(surname);
+        SamAccountName = EmptyIfNull(accountname);
+        UserPrincipalName = EmptyIfNull(principalName);
+        Email = EmptyIfNull(email);
         UserGuid = userGuid;
     }
 
-    private string IsNullOrString(string s)
+    private string EmptyIfNull(string s)
     {
         if (s == null)
         {

@@ -238,7 +238,7 @@ namespace Service.Core.Storage
                 // per-login sub-roles are read and ReloadRolesPartial is skipped.
                 if (HasAdminInRoles())//бог админ - в нём нет подролей, он присваивает все
                 {
-                    GetAllRoles();
+                    GrantAllRoles();
                     return;
                 }
                 else // загружаем роли с подролями
@@ -297,7 +297,7 @@ namespace Service.Core.Storage
             return Roles.Contains((int)Role.IsAdmin);
         }
 
-        void GetAllRoles()
+        void GrantAllRoles()
         {
             SubRoles = new Dictionary<int, HashSet<int>>();
             foreach (var e in Enum.GetValues(typeof(Role)))
