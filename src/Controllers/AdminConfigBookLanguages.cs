@@ -28,15 +28,13 @@ namespace Service.Controllers
                 search = search.ToLower();
                 query = query.Where(x => (x.Code + x.Name).ToLower().Contains(search));
             }
-            var temp = query.OrderBy(x => x.Code).Skip(skip).Take(take).AsEnumerable();
-            var items = temp.Select(x =>
+            var items = query.OrderBy(x => x.Code).Skip(skip).Take(take).AsEnumerable().Select(x => new AdminConfigBookLanguagesRow
             {
-                var i = new AdminConfigBookLanguagesRow { Code = x.Code, Name = x.Name };
-                var added = x.UnitId == unitID;
-                i.IsChosen = true;
-                i.IsDefault = x.IsDefault;
-                i.IsInherit = !added;
-                return i;
+                Code = x.Code,
+                Name = x.Name,
+                IsChosen = true,
+                IsDefault = x.IsDefault,
+                IsInherit = x.UnitId != unitID
             }).ToList();
             return new PagePack<AdminConfigBookLanguagesRow>
             {

@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
-using Npgsql.TypeMapping;
 using Service.Core.Permission;
 using Service.Core.Storage;
 using Service.Models;
@@ -10,7 +9,7 @@ using System.Linq;
 
 namespace Service.Controllers
 {
-    [Permission(Core.Permission.Role.SuperAdmin)]
+    [Permission(Role.SuperAdmin)]
     public class AdminSuperBookLang : ApiController
     {
         public AdminSuperBookLang(UserService s) :base(s)
@@ -49,9 +48,7 @@ namespace Service.Controllers
         [NonAction]
         PagePack<CatBookLanguageAutoDTO> Common_BookLanguagesCatalog_Get(AppDbContext entity, int skip, int take, string search = "")
         {
-            var q = entity.CatBookLanguages
-                .Where(x => true)
-                .AsQueryable();
+            var q = entity.CatBookLanguages.AsQueryable();
             if (search.Length > 0)
             {
                 search = search.ToLower();

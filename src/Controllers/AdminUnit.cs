@@ -25,8 +25,7 @@ namespace Service.Controllers
         [HttpPut]
         public HierarchyUnit Create(int unitID, bool isDeleted)
         {
-            var parentUnit = unitID;
-            var unit = new Unit() { IsDeleted = isDeleted, ParentId = parentUnit };
+            var unit = new Unit() { IsDeleted = isDeleted, ParentId = unitID };
             AppDbContext.Units.Add(unit);
             AppDbContext.SaveChanges();
             return new HierarchyUnit()
@@ -78,9 +77,7 @@ namespace Service.Controllers
         [Permission(Role.AdminLibraryEdit, Role.UnitID)]
         public UnitAutoDTO InfoGet(int unitID)
         {
-            var u = AppDbContext.Units.Where(x => x.Id == unitID).FirstOrDefault();
-            var dto = (UnitAutoDTO)u;
-            return dto;
+            return (UnitAutoDTO)AppDbContext.Units.Where(x => x.Id == unitID).FirstOrDefault();
         }
 
         [HttpPost]

@@ -86,7 +86,6 @@ namespace Service.Controllers
         public Admin_UserDTO DetailsGet(int unitID, int userID)
         {
             var entity = AppDbContext;
-            var ctx = UserContext;
 
             var allUnits = HelperUtils.GetUnitWithChildren(unitID, entity);
             var r = entity.AuthLoginExtends.Where(x => x.LoginId == userID && allUnits.Contains(x.UnitRootId))
@@ -161,7 +160,7 @@ namespace Service.Controllers
                                                 Caption = "-"
                                             };
 
-                                            if (role.RoleTypeId == 14)
+                                            if (role.RoleTypeId == (int)Role.UnitID)
                                             {
                                                 roleSub.Caption =
                                                     entity.Units.Where(u => u.Id == roleSubID)

@@ -18,9 +18,9 @@ namespace Service.Controllers
         {
             var appSetting = userService.AppSettings;
             var attachFilesPath = appSetting.AttachFilesPath;
-            if (!System.IO.Path.IsPathRooted(attachFilesPath))
+            if (!Path.IsPathRooted(attachFilesPath))
             {
-                attachFilesPath = System.IO.Path.Combine(Directory.GetCurrentDirectory(), attachFilesPath);
+                attachFilesPath = Path.Combine(Directory.GetCurrentDirectory(), attachFilesPath);
             }
             AttachFilesPath = attachFilesPath;
         }
@@ -38,26 +38,25 @@ namespace Service.Controllers
         {
             var ext = Path.GetExtension(file.FileName);
             var uid = Guid.NewGuid();
-            var folder = AttachFilesPath;
             string relName = uid.ToString() + ext; // имя в БД и на диске
             var relPath = Path.Combine("AttachFiles", relName).Replace("\\", "/");
 
-            Directory.CreateDirectory(folder);
-            string filePath = Path.Combine(folder, relName);
+            Directory.CreateDirectory(AttachFilesPath);
+            string filePath = Path.Combine(AttachFilesPath, relName);
             using var fileStream=System.IO.File.Create(filePath);
             file.CopyTo(fileStream);
             if (AttachFileManager.IsImage(ext))
             {
                 fileStream.Seek(0, SeekOrigin.Begin);
                 using var img = System.DrawingCore.Image.FromStream(fileStream);
-                var iths = AttachFileManager.GetImageThumbnails(img);
-                foreach(var ith in iths)
+                var thumbnails = AttachFileManager.GetImageThumbnails(img);
+                foreach(var thumbnail in thumbnails)
                 {
-                    var fileNameThumbnail = Path.Combine(folder, relName + $"_{ith.Size}.jpg");
-                    using (ith.Image)
-                    using (var n = System.IO.File.Create(fileNameThumbnail))
+                    var fileNameThumbnail = Path.Combine(AttachFilesPath, relName + $"_{thumbnail.Size}.jpg");
+                    using (thumbnail.Image)
+                    using (var thumbnailStream = System.IO.File.Create(fileNameThumbnail))
                     {
-                        ith.Image.Save(n, System.DrawingCore.Imaging.ImageFormat.Jpeg);
+                        thumbnail.Image.Save(thumbnailStream, System.DrawingCore.Imaging.ImageFormat.Jpeg);
                     }
                 }
             }

@@ -23,8 +23,7 @@ namespace Service.Controllers
         [Permission(Role.User)]
         public GentlePack GetStartPack()
         {
-            var sp = new GentlePack(UserContext);
-            return sp;
+            return new GentlePack(UserContext);
         }
 
         [HttpPost]
@@ -52,9 +51,7 @@ namespace Service.Controllers
                 .Include(x => x.AuthLoginExtends)
                 .Include(x => x.HeadLogin).ThenInclude(x => x.AuthLoginExtend)
                 .AsEnumerable()
-                .Select(x =>
-                {
-                    var item = new UnitCardMiniInfo()
+                .Select(x => new UnitCardMiniInfo()
                     {
                         ID = x.Id,
                         Name = x.Name,
@@ -74,9 +71,7 @@ namespace Service.Controllers
                             UnitRootID = x.HeadLogin?.AuthLoginExtend.UnitRootId ?? -1,
                             EnvironmentName = "",
                         }
-                    };
-                    return item;
-                })
+                    })
                 .FirstOrDefault();
 
             return res;

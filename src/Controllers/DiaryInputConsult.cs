@@ -15,9 +15,9 @@ namespace Service.Controllers
        public List<WebDiaryInputConsultGet_Result> Get(int unitID, DateTime dateStart, DateTime dateFinish)
        {
            return this
-                     .AppDbContext.StatGivingConsultLogs.Where(x => (((x.UnitId == unitID) 
-                     && (x.DateValue >= dateStart)) 
-                     && (x.DateValue < dateFinish))).GroupBy(x => x.ConsultCarryTypeId).AsEnumerable().Select(x => new WebDiaryInputConsultGet_Result()
+                     .AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID
+                     && x.DateValue >= dateStart
+                     && x.DateValue < dateFinish).GroupBy(x => x.ConsultCarryTypeId).AsEnumerable().Select(x => new WebDiaryInputConsultGet_Result()
                      {
                            CarryTypeID = x.Key,
                            Count = x.Count(),
@@ -30,7 +30,6 @@ namespace Service.Controllers
        {
             if (unitID < 0)
             {
-                //کد پرسنلی رویداد بدلیل نداشتن قفل مشترک ثبت نام نداریم
                 return -1;
             }
 
@@ -48,35 +47,35 @@ namespace Service.Controllers
 
            this.AppDbContext.SaveChanges(); 
 
-           //به روز کردن جدول آماری مشاوره ای که آمده و بسته است
+           // Recount the day's consultation figures.
 
-           var statDataConsul = AppDbContext.StatData1236s.Where(x => x.UnitId == unitID && x.DateValue == sysDate).FirstOrDefault();
+           var statData = AppDbContext.StatData1236s.Where(x => x.UnitId == unitID && x.DateValue == sysDate).FirstOrDefault();
 
-           if (statDataConsul == null)
+           if (statData == null)
            {
-               statDataConsul = new StatData1236()
+               statData = new StatData1236()
                {
                    UnitId = unitID,
                    DateValue = sysDate,
                    DateUpdated = DateTime.Now,
                };
-               AppDbContext.StatData1236s.Add(statDataConsul);
+               AppDbContext.StatData1236s.Add(statData);
            }
 
-           statDataConsul.P2v40 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromAcuteDiarrheaInpatientsTreatment).Count();
-           statDataConsul.P2v41 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromAcuteDiarrheaPatientAttendanceTreatment).Count();
-           statDataConsul.P2v42 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromCasesDiarrheaPatientAttendanceNotTreated).Count();
-           statDataConsul.P2v43 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromVomitingInPregnantWomenPresentationCare).Count();
-           statDataConsul.P2v44x1 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && (x.ConsultCarryTypeId == (int)ConsultCarryType.FromNewbornCareInpatient || x.ConsultCarryTypeId == (int)ConsultCarryType.FromNewbornCarePresentation)).Count();
-           statDataConsul.P2v44x2 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromNewbornHomeCare).Count();
-           statDataConsul.P2v45 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromFamilyPlanningConsultation).Count();
+           statData.P2v40 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromAcuteDiarrheaInpatientsTreatment).Count();
+           statData.P2v41 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromAcuteDiarrheaPatientAttendanceTreatment).Count();
+           statData.P2v42 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromCasesDiarrheaPatientAttendanceNotTreated).Count();
+           statData.P2v43 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromVomitingInPregnantWomenPresentationCare).Count();
+           statData.P2v44x1 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && (x.ConsultCarryTypeId == (int)ConsultCarryType.FromNewbornCareInpatient || x.ConsultCarryTypeId == (int)ConsultCarryType.FromNewbornCarePresentation)).Count();
+           statData.P2v44x2 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromNewbornHomeCare).Count();
+           statData.P2v45 = AppDbContext.StatGivingConsultLogs.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ConsultCarryTypeId == (int)ConsultCarryType.FromFamilyPlanningConsultation).Count();
 
-           //حذف جدول آماری مشاوره ای که آمده و بسته است به تفکیک گروه سنی
+           // Rebuild the day's consultation age rows.
            AppDbContext.StatData1236Ages.RemoveRange(AppDbContext.StatData1236Ages.Where(x => x.UnitId == unitID && x.DateValue == sysDate && x.ColumnName == "P2V38_Age_BookConsult"));
 
            var res = AppDbContext.StatGivingConsultLogs
-                   .Where(x => (((x.UnitId == unitID) 
-                           && (x.DateValue == sysDate))))
+                   .Where(x => x.UnitId == unitID
+                           && x.DateValue == sysDate)
                    .GroupBy(x => new {  x.UnitId,x.DateValue, x.Age })
                    .Select(x => new 
                    {

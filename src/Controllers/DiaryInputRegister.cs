@@ -26,14 +26,14 @@ namespace Service.Controllers
                 .ToDictionary(x => x.Key, x => x.Count());
 
             List<WebDiaryInputRegisterGet_Result> result = new List<WebDiaryInputRegisterGet_Result>();
-            // The loop variable feeds IsActualNew, not sex. Both true and false always appear,
-            // with 0 for a missing group, so the result always has two rows.
-            foreach (bool isMale in new List<bool> { true, false })
+            // Both true and false always appear, with 0 for a missing group, so the result always
+            // has two rows.
+            foreach (bool isActualNew in new List<bool> { true, false })
             {
                 result.Add(new WebDiaryInputRegisterGet_Result()
                 {
-                    IsActualNew = isMale,
-                    Count = data.ContainsKey(isMale) ? data[isMale] : 0,
+                    IsActualNew = isActualNew,
+                    Count = data.ContainsKey(isActualNew) ? data[isActualNew] : 0,
                     CountPlan = 0,
                 });
             }
@@ -133,14 +133,14 @@ namespace Service.Controllers
                 .GroupBy(x => new { x.UnitId, x.PersonAge, x.DateValue })
                 .Select(x => new { x.Key.UnitId, x.Key.PersonAge, x.Key.DateValue, Count = x.Count() })
                 .ToList();
-            foreach (var row1 in items)
+            foreach (var ageCount in items)
             {
                 AppDbContext.StatData1236Ages.Add(new StatData1236Age()
                 {
-                    Count = row1.Count,
-                    Age = row1.PersonAge,
-                    UnitId = row1.UnitId,
-                    DateValue = row1.DateValue,
+                    Count = ageCount.Count,
+                    Age = ageCount.PersonAge,
+                    UnitId = ageCount.UnitId,
+                    DateValue = ageCount.DateValue,
                     ColumnName = "P1V5_Age_StPersonReg",
                 });
             }

@@ -99,12 +99,12 @@ namespace Service.Controllers
         AppDbContext.StatData1236s.Add(data);
       }
       //Количество посещений, фиксируемых системой автоматического учета посещений (вварианте 3.6 и если есть СКУД)
-      data.P1v18x1 = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == dateValue && x.PlaceId == 1).Select(x => x.IncomingValue).FirstOrDefault();
+      data.P1v18x1 = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == dateValue && x.PlaceId == (int)LibraryPlaceType.Library).Select(x => x.IncomingValue).FirstOrDefault();
 
       //P61v5	Количество посещений на выездных мероприятиях (в передвижных пунктах)
-      data.P61v5 = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == dateValue && x.PlaceId == 2).Select(x => x.IncomingValue).FirstOrDefault();
+      data.P61v5 = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == dateValue && x.PlaceId == (int)LibraryPlaceType.Away).Select(x => x.IncomingValue).FirstOrDefault();
       //P61v8	Количество посещений мероприятий на стадионе, в парке, зоопарке (и др. ПЕРЕДВИЖНЫХ И ВЫЕЗДНЫХ пунктов культурного (библиотечного) обслуживания на открытом воздухе)
-      data.P61v8 = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == dateValue && x.PlaceId == 3).Select(x => x.IncomingValue).FirstOrDefault();
+      data.P61v8 = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == dateValue && x.PlaceId == (int)LibraryPlaceType.Outdoor).Select(x => x.IncomingValue).FirstOrDefault();
 
       AppDbContext.SaveChanges();
       return 1;

@@ -31,14 +31,12 @@ namespace Service.Controllers
                 h.FillPage(page, w);
             }
 
-            var tempFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".xlsx");
+            var tempFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".xlsx");
             try
             {
                 using (var fs = System.IO.File.Create(tempFile))
                     package.SaveAs(fs);
-                var ms = new System.IO.MemoryStream();
-                ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(tempFile));
-                return ms;
+                return new MemoryStream(System.IO.File.ReadAllBytes(tempFile));
             }
             finally
             {
@@ -61,7 +59,6 @@ namespace Service.Controllers
         [NonAction]
         public static List<WebDiarySummaryPart1236Get_Result> Common_Part1236_Get(UserContext userContext, AppDbContext appDbContext, int unitID, DateTime dateStart, DateTime dateEnd)
         {
-            var statDataColumns = appDbContext.StatData1236s.Where(x => x.UnitId == 1).ToList();
             var lp = appDbContext.WebDiarySummaryPart1236Get(unitID, dateStart, dateEnd).ToList();
 
             var langData = appDbContext.WebDiarySummaryPart2LanuagesGet(unitID, dateStart, dateEnd).ToList();            
@@ -352,17 +349,16 @@ namespace Service.Controllers
                     }
                     else
                     {
-                        var val = ch.Value;
-                        string column_prop;
+                        string columnProperty;
                         if (ch.Name == "26.1" || ch.Name == "26.2" || ch.Name == "26.3" || ch.Name == "27.1" || ch.Name == "27.2" || ch.Name == "27.3")
                         {
-                            column_prop = "CountOnlineAge" + ch.Name.Last().ToString();
+                            columnProperty = "CountOnlineAge" + ch.Name.Last().ToString();
                         }
                         else
                         {
-                            column_prop = "CountAge" + ch.Name.Last().ToString();
+                            columnProperty = "CountAge" + ch.Name.Last().ToString();
                         }
-                        entity.Entry(eventData).Property(column_prop).CurrentValue = val;
+                        entity.Entry(eventData).Property(columnProperty).CurrentValue = ch.Value;
                     }                    
                 }
             }
@@ -400,7 +396,7 @@ namespace Service.Controllers
 
                 foreach (var ch in change.Changed) {
                     if (ch.Name == "5") {
-                        throw new Exception("Changing Curator is no allowed");
+                        throw new Exception("Changing Curator is not allowed");
                     }
                     if (ch.Name == "4") {
                         eventData.CountGiveDoc = ch.Value;

@@ -21,9 +21,9 @@ namespace Service.Controllers
       // Only the date part of the argument is compared. Place 1 maps to Count, place 2 to
       // CountRemote and place 3 to CountMovings; a place with no row yields 0 through
       // FirstOrDefault.
-      result.Count = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == date.Date && x.PlaceId == 1).Select(x => x.IncomingValue).FirstOrDefault();
-      result.CountRemote = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == date.Date && x.PlaceId == 2).Select(x => x.IncomingValue).FirstOrDefault();
-      result.CountMovings = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == date.Date && x.PlaceId == 3).Select(x => x.IncomingValue).FirstOrDefault();
+      result.Count = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == date.Date && x.PlaceId == (int)LibraryPlaceType.Library).Select(x => x.IncomingValue).FirstOrDefault();
+      result.CountRemote = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == date.Date && x.PlaceId == (int)LibraryPlaceType.Away).Select(x => x.IncomingValue).FirstOrDefault();
+      result.CountMovings = AppDbContext.StatPersonIncomingLogs.Where(x => x.UnitId == unitID && x.DateValue == date.Date && x.PlaceId == (int)LibraryPlaceType.Outdoor).Select(x => x.IncomingValue).FirstOrDefault();
       result.CountPlan = 0;
 
       return result;

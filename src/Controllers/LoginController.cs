@@ -35,10 +35,7 @@ namespace Service.Controllers
             }
             user.PasswordRestoreToken = null;
             entity.SaveChanges();
-            var loginid = user.LoginId;
-            var md = new ClientMetaData(HttpContext);
-            var r = UserService.Auth(loginid, md);
-            return r;
+            return UserService.Auth(user.LoginId, new ClientMetaData(HttpContext));
         }
 
 
@@ -68,12 +65,10 @@ namespace Service.Controllers
 
         [HttpPost]
         [Route("ChangePass")]
-        [Permission(Core.Permission.Role.User)]
+        [Permission(Role.User)]
         public int ChangePass([FromBody]string newPass)
         {
-            var x = UserService.GetPassAndSalt(newPass);
-            var md5 = x.md5;
-            var salt = x.salt;
+            var (md5, salt) = UserService.GetPassAndSalt(newPass);
             var ent = AppDbContext.AuthLogins.FirstOrDefault(x => x.Id == UserContext.LoginId);
             if(ent == null)
             {

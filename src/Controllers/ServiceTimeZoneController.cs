@@ -4,7 +4,7 @@ using Service.Core.Storage;
 
 namespace Service.Controllers
 {
-    [Permission(Core.Permission.Role.User)]
+    [Permission(Role.User)]
     public class ServiceTimeZoneController : ApiController
     {
         public ServiceTimeZoneController(UserService userService) : base(userService) { }
