@@ -39,7 +39,7 @@ namespace Service.Models
         /// <summary>
         /// РўРёРї РІС‹РґР°РЅРЅРѕРіРѕ РёР·РґР°РЅРёСЏ
         /// </summary>
-        public string? bookTypeCode { get; set; }
+        public string bookTypeCode { get; set; }
         /// <summary>
         /// РџСЂРёР·РЅР°Рє Р›Р’Р—
         /// </summary>

@@ -21,7 +21,7 @@ namespace Service.Models
         /// <summary>
         /// Наименование занимаемой должности
         /// </summary>
-        public string? PositionName { get; set; }
+        public string PositionName { get; set; }
         /// <summary>
         /// Список комнат учреждения
         /// </summary>
@@ -38,7 +38,7 @@ namespace Service.Models
         /// <summary>
         /// Основной почтовый адрес расположения (со ссылкой на МИС по REST)
         /// </summary>
-        public string? AddressPrimary { get; set; }
+        public string AddressPrimary { get; set; }
         /// <summary>
         /// Nullable, so a node stored without a parent is allowed.
         /// </summary>

@@ -263,7 +263,7 @@ public class StatData1236TestIrbisImportAutoDTO
     /// cast. A null entity yields a null object rather than an exception, which lets callers
     /// convert the result of a lookup that found nothing.
     /// </summary>
-    public static implicit operator StatData1236TestIrbisImportAutoDTO?(StatData1236TestIrbisImport? entity)
+    public static implicit operator StatData1236TestIrbisImportAutoDTO(StatData1236TestIrbisImport entity)
     {
         if (entity is null)
         {
@@ -395,7 +395,7 @@ public class StatData1236TestIrbisImportAutoDTO
     /// that the context does not track. Saving it as is gives an insert, or an update only if the
     /// caller attaches it with its copied Id.
     /// </summary>
-    public static implicit operator StatData1236TestIrbisImport?(StatData1236TestIrbisImportAutoDTO? entity)
+    public static implicit operator StatData1236TestIrbisImport(StatData1236TestIrbisImportAutoDTO entity)
     {
         if (entity is null)
         {

@@ -310,5 +310,5 @@ public class StatData1236x
     /// to Unit as required. The null-forgiving initialiser only silences the compiler: the property
     /// stays null until EF loads it or the caller sets it.
     /// </summary>
-    public virtual Unit Unit { get; set; } = null!;
+    public virtual Unit Unit { get; set; }
 }

@@ -18,9 +18,9 @@ public class UnitEventDate
     public DateTime DateFinish { get; set; }
 
     /// <summary>
-    /// Required parent; EF Core fills it on load, and null! only silences the nullable warning.
+    /// Required parent; EF Core fills it on load.
     /// </summary>
-    public virtual UnitEvent UnitEvent { get; set; } = null!;
+    public virtual UnitEvent UnitEvent { get; set; }
 
     public virtual ICollection<StatDataEventDateRange> StatDataEventDateRanges { get; set; } = new List<StatDataEventDateRange>();
 

@@ -12,14 +12,14 @@ public class UnitEventReport
 
     public DateTime DateCreated { get; set; }
 
-    public string Text { get; set; } = null!;
+    public string Text { get; set; }
 
-    public string? Caption { get; set; }
+    public string Caption { get; set; }
 
     /// <summary>
     /// The report's key is also its link to the event.
     /// </summary>
-    public virtual UnitEvent Event { get; set; } = null!;
+    public virtual UnitEvent Event { get; set; }
 
     public virtual ICollection<UnitEventReportFile> UnitEventReportFiles { get; set; } = new List<UnitEventReportFile>();
 

@@ -11,9 +11,9 @@ public class UnitEventReportAutoDTO
 
     public DateTime DateCreated { get; set; }
 
-    public string Text { get; set; } = null!;
+    public string Text { get; set; }
 
-    public string? Caption { get; set; }
+    public string Caption { get; set; }
     /// <summary>
     /// Null passes through as null rather than failing.
     /// </summary>

@@ -13,7 +13,7 @@ public class UnitEventReportFile
 
     public Guid FileUid { get; set; }
 
-    public virtual UnitEventReport Event { get; set; } = null!;
+    public virtual UnitEventReport Event { get; set; }
 
-    public virtual AttachFile FileU { get; set; } = null!;
+    public virtual AttachFile FileU { get; set; }
 }

@@ -11,11 +11,11 @@ public class UnitEventReportLink
 
     public int EventId { get; set; }
 
-    public string? Caption { get; set; }
+    public string Caption { get; set; }
 
-    public string? Href { get; set; }
+    public string Href { get; set; }
 
     public DateTime Date { get; set; }
 
-    public virtual UnitEventReport Event { get; set; } = null!;
+    public virtual UnitEventReport Event { get; set; }
 }

@@ -9,9 +9,9 @@ namespace Service.Models.AppDbContext
 
         public int EventId { get; set; }
 
-        public string? Caption { get; set; }
+        public string Caption { get; set; }
 
-        public string? Href { get; set; }
+        public string Href { get; set; }
 
         public DateTime Date { get; set; }
         /// <summary>

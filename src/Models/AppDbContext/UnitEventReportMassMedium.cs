@@ -13,15 +13,15 @@ public class UnitEventReportMassMedium
 
     public int MassMediaNameTypeId { get; set; }
 
-    public string? MassMediaName { get; set; }
+    public string MassMediaName { get; set; }
 
-    public string? Caption { get; set; }
+    public string Caption { get; set; }
 
-    public string? Text { get; set; }
+    public string Text { get; set; }
 
     public DateTime Date { get; set; }
 
-    public string? Href { get; set; }
+    public string Href { get; set; }
 
-    public virtual UnitEventReport Event { get; set; } = null!;
+    public virtual UnitEventReport Event { get; set; }
 }

@@ -14,15 +14,15 @@ namespace Service.Models.AppDbContext
 
         public int MassMediaNameTypeId { get; set; }
 
-        public string? MassMediaName { get; set; }
+        public string MassMediaName { get; set; }
 
-        public string? Caption { get; set; }
+        public string Caption { get; set; }
 
-        public string? Text { get; set; }
+        public string Text { get; set; }
 
         public DateTime Date { get; set; }
 
-        public string? Href { get; set; }
+        public string Href { get; set; }
 
         /// <summary>
         /// Null input gives null so lists with gaps convert without an exception.

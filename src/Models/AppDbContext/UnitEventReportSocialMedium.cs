@@ -11,7 +11,7 @@ public class UnitEventReportSocialMedium
 
     public int SocialMediaTypeId { get; set; }
 
-    public string SocialMediaLink { get; set; } = null!;
+    public string SocialMediaLink { get; set; }
 
-    public virtual UnitEventReport Event { get; set; } = null!;
+    public virtual UnitEventReport Event { get; set; }
 }

@@ -1,8 +1,7 @@
 namespace Service.Models.AppDbContext
 {
     /// <summary>
-    /// Carries the link text and its type id; SocialMediaLink is declared non-null, but this copy
-    /// does not check it.
+    /// Carries the link text and its type id.
     /// </summary>
     public class UnitEventReportSocialMediumAutoDTO
     {
@@ -12,7 +11,7 @@ namespace Service.Models.AppDbContext
 
         public int SocialMediaTypeId { get; set; }
 
-        public string SocialMediaLink { get; set; } = null!;
+        public string SocialMediaLink { get; set; }
 
         /// <summary>
         /// Null entity maps to null.

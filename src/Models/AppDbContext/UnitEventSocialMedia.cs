@@ -11,7 +11,7 @@ public class UnitEventSocialMedia
 
     public int SocialMediaTypeId { get; set; }
 
-    public string Link { get; set; } = null!;
+    public string Link { get; set; }
 
-    public virtual UnitEvent UnitEvent { get; set; } = null!;
+    public virtual UnitEvent UnitEvent { get; set; }
 }

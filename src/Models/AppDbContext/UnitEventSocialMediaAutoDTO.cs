@@ -11,7 +11,7 @@ public class UnitEventSocialMediaAutoDTO
 
     public int SocialMediaTypeId { get; set; }
 
-    public string Link { get; set; } = null!;
+    public string Link { get; set; }
 
     /// <summary>
     /// Null passes through as null.

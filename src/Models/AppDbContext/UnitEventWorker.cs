@@ -11,7 +11,7 @@ public class UnitEventWorker
 
     public int UserId { get; set; }
 
-    public virtual UnitEvent UnitEvent { get; set; } = null!;
+    public virtual UnitEvent UnitEvent { get; set; }
 
-    public virtual AuthLogin User { get; set; } = null!;
+    public virtual AuthLogin User { get; set; }
 }

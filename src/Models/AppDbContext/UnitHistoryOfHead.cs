@@ -20,7 +20,7 @@ public class UnitHistoryOfHead
     /// </summary>
     public DateTime? DateFinish { get; set; }
 
-    public virtual AuthLogin Login { get; set; } = null!;
+    public virtual AuthLogin Login { get; set; }
 
-    public virtual Unit Unit { get; set; } = null!;
+    public virtual Unit Unit { get; set; }
 }

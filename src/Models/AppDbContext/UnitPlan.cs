@@ -15,7 +15,7 @@ public class UnitPlan
 
     public int PlanCount { get; set; }
 
-    public virtual OwnerPlanIndex OwnerPlanIndex { get; set; } = null!;
+    public virtual OwnerPlanIndex OwnerPlanIndex { get; set; }
 
-    public virtual Unit Unit { get; set; } = null!;
+    public virtual Unit Unit { get; set; }
 }

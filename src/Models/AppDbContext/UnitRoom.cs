@@ -11,11 +11,11 @@ public class UnitRoom
 
     public int UnitId { get; set; }
 
-    public string Name { get; set; } = null!;
+    public string Name { get; set; }
 
-    public string? Description { get; set; }
+    public string Description { get; set; }
 
-    public string? DescriptionFull { get; set; }
+    public string DescriptionFull { get; set; }
 
     public int CapacityCommon { get; set; }
 
@@ -38,7 +38,7 @@ public class UnitRoom
     /// <summary>
     /// Equipment is stored as a JSON array in one text column and is not parsed here.
     /// </summary>
-    public string? EquipmentJsonArray { get; set; }
+    public string EquipmentJsonArray { get; set; }
 
-    public virtual Unit Unit { get; set; } = null!;
+    public virtual Unit Unit { get; set; }
 }

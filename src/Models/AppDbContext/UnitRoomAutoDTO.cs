@@ -3,7 +3,7 @@ using System;
 namespace Service.Models.AppDbContext;
 
 /// <summary>
-/// Scalar copy of a room; Name is declared non-null but is copied without a check.
+/// Scalar copy of a room.
 /// </summary>
 public class UnitRoomAutoDTO
 {
@@ -11,11 +11,11 @@ public class UnitRoomAutoDTO
 
     public int UnitId { get; set; }
 
-    public string Name { get; set; } = null!;
+    public string Name { get; set; }
 
-    public string? Description { get; set; }
+    public string Description { get; set; }
 
-    public string? DescriptionFull { get; set; }
+    public string DescriptionFull { get; set; }
 
     public int CapacityCommon { get; set; }
 
@@ -39,7 +39,7 @@ public class UnitRoomAutoDTO
     /// Passed through as raw text, so any JSON shape stored in the column reaches the client
     /// unchanged.
     /// </summary>
-    public string? EquipmentJsonArray { get; set; }
+    public string EquipmentJsonArray { get; set; }
 
     /// <summary>
     /// Null input returns null; the Unit navigation is not included, so the unit itself must be

@@ -19,5 +19,5 @@ public class UnitSchedule
 
     public int DayOfWeek { get; set; }
 
-    public virtual Unit Unit { get; set; } = null!;
+    public virtual Unit Unit { get; set; }
 }

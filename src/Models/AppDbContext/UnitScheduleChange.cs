@@ -22,7 +22,7 @@ public class UnitScheduleChange
     /// </summary>
     public int? ChangingOrderId { get; set; }
 
-    public string? ChangingReason { get; set; }
+    public string ChangingReason { get; set; }
 
-    public virtual Unit Unit { get; set; } = null!;
+    public virtual Unit Unit { get; set; }
 }

@@ -16,7 +16,7 @@ public class UnitScheduleChangeAutoDTO
 
     public int? ChangingOrderId { get; set; }
 
-    public string? ChangingReason { get; set; }
+    public string ChangingReason { get; set; }
 
     /// <summary>
     /// Copies the one-day override as stored, keeping a null order id or reason as null; null input

@@ -9,7 +9,7 @@ public class UnitTerritory
 
     public int UnitLocationId { get; set; }
 
-    public string? Name { get; set; }
+    public string Name { get; set; }
 
-    public virtual Unit UnitLocation { get; set; } = null!;
+    public virtual Unit UnitLocation { get; set; }
 }

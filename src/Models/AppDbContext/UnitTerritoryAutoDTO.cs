@@ -6,7 +6,7 @@ namespace Service.Models.AppDbContext
 
         public int UnitLocationId { get; set; }
 
-        public string? Name { get; set; }
+        public string Name { get; set; }
         /// <summary>
         /// Null maps to null; Name may itself be null and is copied as is.
         /// </summary>

@@ -26,7 +26,7 @@ namespace Service.Models.DTO
         /// заполнение ролей и подролей
         /// </summary>
         /// <param name="ctx"></param>
-        public RolesPack(UserContext? ctx)
+        public RolesPack(UserContext ctx)
         {
             // Both sets are read under one lock on the context, so they match. They are stored as
             // returned, not copied, unlike in GentlePack.

@@ -19,6 +19,6 @@ namespace Service.Models.DTO
         /// <summary>
         /// Примари-адрес
         /// </summary>
-        public string? Address { get; set; }
+        public string Address { get; set; }
     }
 }

@@ -44,7 +44,7 @@ namespace Service.Models.DTO
         /// <summary>
         /// Заведующий дольность
         /// </summary>
-        public string? PositionName { get; set; }
+        public string PositionName { get; set; }
         /// <summary>
         /// Является ли это отдел запомненным в избранном
         /// </summary>
@@ -56,7 +56,7 @@ namespace Service.Models.DTO
         /// <summary>
         /// Кабинет
         /// </summary>
-        public List<UnitStructureSubordinationDTO>? Subs { get; set; }
+        public List<UnitStructureSubordinationDTO> Subs { get; set; }
         /// <summary>
         /// Описатель заведующего
         /// </summary>
