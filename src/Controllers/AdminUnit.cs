@@ -77,7 +77,7 @@ namespace Service.Controllers
         [Permission(Role.AdminLibraryEdit, Role.UnitID)]
         public UnitAutoDTO InfoGet(int unitID)
         {
-            return (UnitAutoDTO)AppDbContext.Units.Where(x => x.Id == unitID).FirstOrDefault();
+            return AppDbContext.Units.Where(x => x.Id == unitID).FirstOrDefault();
         }
 
         [HttpPost]

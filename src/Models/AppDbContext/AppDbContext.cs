@@ -10,7 +10,7 @@ public partial class AppDbContext : DbContext
     /// Kept on the instance, so each context carries its own value. The constructor shown never
     /// assigns it.
     /// </summary>
-    private String ConnStr;
+    private string ConnStr;
     /// <summary>
     /// Created once per process and shared by every context instance, so all contexts log through
     /// the same DbLoggerProvider. Building a new factory per context would allocate a provider for

@@ -8,12 +8,12 @@ namespace Service.Models.AppDbContext
     public partial class AppDbContext : DbContext
     {
         /// <summary>
-        /// Null becomes DBNull so the parameter is sent as SQL NULL; despite the name, empty
-        /// strings and zero pass through unchanged.
+        /// Null becomes DBNull so the parameter is sent as SQL NULL; empty strings and zero pass
+        /// through unchanged.
         /// </summary>
-        private object SqlNullIfEmpty(object value)
+        private object DbNullIfNull(object value)
         {
-            return value == null ? (object)DBNull.Value : value;
+            return value == null ? DBNull.Value : value;
         }
 
         /// <summary>
@@ -35,9 +35,9 @@ namespace Service.Models.AppDbContext
         {
             // Parameter names must match the @ placeholders in the SQL text below, or Npgsql
             // cannot bind them.
-            var pUnitId = new NpgsqlParameter("@unit_id", SqlNullIfEmpty(unitId));
-            var pDatestart = new NpgsqlParameter("@datestart", SqlNullIfEmpty(datestart));
-            var pDatefinish = new NpgsqlParameter("@datefinish", SqlNullIfEmpty(datefinish));
+            var pUnitId = new NpgsqlParameter("@unit_id", DbNullIfNull(unitId));
+            var pDatestart = new NpgsqlParameter("@datestart", DbNullIfNull(datestart));
+            var pDatefinish = new NpgsqlParameter("@datefinish", DbNullIfNull(datefinish));
 
             // The function name sits in the SQL text while all values go through parameters, so
             // user input never becomes part of the SQL.
@@ -54,9 +54,9 @@ namespace Service.Models.AppDbContext
         /// </summary>
         public List<WebDiarySummaryPart2LanuagesGet_Result> WebDiarySummaryPart2LanuagesGet(int? unitId, DateTime? datestart, DateTime? datefinish)
         {
-            var pUnitId = new NpgsqlParameter("@unit_id", SqlNullIfEmpty(unitId));
-            var pDatestart = new NpgsqlParameter("@datestart", SqlNullIfEmpty(datestart));
-            var pDatefinish = new NpgsqlParameter("@datefinish", SqlNullIfEmpty(datefinish));
+            var pUnitId = new NpgsqlParameter("@unit_id", DbNullIfNull(unitId));
+            var pDatestart = new NpgsqlParameter("@datestart", DbNullIfNull(datestart));
+            var pDatefinish = new NpgsqlParameter("@datefinish", DbNullIfNull(datefinish));
 
             // The quoted SQL text keeps this function name spelled and cased exactly as it appears
             // here.
@@ -67,9 +67,9 @@ namespace Service.Models.AppDbContext
         }
         public List<WebDiarySummaryPart2TypesGet_Result> WebDiarySummaryPart2TypesGet(int? unitId, DateTime? datestart, DateTime? datefinish)
         {
-            var pUnitId = new NpgsqlParameter("@unit_id", SqlNullIfEmpty(unitId));
-            var pDatestart = new NpgsqlParameter("@datestart", SqlNullIfEmpty(datestart));
-            var pDatefinish = new NpgsqlParameter("@datefinish", SqlNullIfEmpty(datefinish));
+            var pUnitId = new NpgsqlParameter("@unit_id", DbNullIfNull(unitId));
+            var pDatestart = new NpgsqlParameter("@datestart", DbNullIfNull(datestart));
+            var pDatefinish = new NpgsqlParameter("@datefinish", DbNullIfNull(datefinish));
 
             var sql = "SELECT * FROM public.web_Diary_Summary_Part2_Types_Get(@unit_id, @datestart, @datefinish)";
 
@@ -78,9 +78,9 @@ namespace Service.Models.AppDbContext
         }
         public List<WebDiarySummaryPart1236AgesGet_Result> WebDiarySummaryPart1236AgesGet(int? unitId, DateTime? datestart, DateTime? datefinish)
         {
-            var pUnitId = new NpgsqlParameter("@unit_id", SqlNullIfEmpty(unitId));
-            var pDatestart = new NpgsqlParameter("@datestart", SqlNullIfEmpty(datestart));
-            var pDatefinish = new NpgsqlParameter("@datefinish", SqlNullIfEmpty(datefinish));
+            var pUnitId = new NpgsqlParameter("@unit_id", DbNullIfNull(unitId));
+            var pDatestart = new NpgsqlParameter("@datestart", DbNullIfNull(datestart));
+            var pDatefinish = new NpgsqlParameter("@datefinish", DbNullIfNull(datefinish));
 
             var sql = "SELECT * FROM public.web_Diary_Summary_Part1236_Ages_Get(@unit_id, @datestart, @datefinish)";
 
